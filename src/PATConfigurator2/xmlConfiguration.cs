@@ -1,0 +1,183 @@
+using System;
+using System.IO;
+using System.Xml;
+
+public class xmlConfiguration
+{
+    public static string meterNameText;
+    public static string interfaceVersion;
+    public static string pcbVersion;
+    public static string familyName;
+    public static string MainInterface;
+    public static string ClientsList;
+    public static string PCConnectionProvider;
+    public static string Watchdog;
+    public static string autoProcedureFile;
+    public static string autoProcedureCustomFile;
+    public static string settingsFilePath;
+    public static string meterConfigurationFile;
+    public static string usersFilePath;
+    public static string SerialPort_Name;
+    public static string SerialPort_BaudRate;
+    public static string SerialPort_Parity;
+    public static string SerialPort_DataBits;
+    public static string SerialPort_StopBits;
+    public static string SN;
+    public static DateTime nextCalibrationDate;
+    public static string UpdateInterface = "updateInterface.exe";
+    public static PAT8XX PAT_Model = PAT8XX.PAT820;
+
+    public enum PAT8XX : int
+    {
+        NaN = 0,
+        METROiPAT = 1,
+        PAT810 = 2,
+        PAT815 = 3,
+        PAT820 = 4,
+        PAT810plus = 5,
+        PAT815plus = 6,
+        PAT820plus = 7,
+        METROiPATplus = 8
+    }
+
+    public static void GenerateMeterModel(string _SN)
+    {
+        SN = _SN;
+        if (SN.StartsWith("BN"))
+            PAT_Model = PAT8XX.PAT810;
+        else if (SN.StartsWith("BO"))
+            PAT_Model = PAT8XX.METROiPAT;
+        else if (SN.StartsWith("BP"))
+            PAT_Model = PAT8XX.PAT815;
+        else if (SN.StartsWith("BJ"))
+            PAT_Model = PAT8XX.PAT820;
+        else if (SN.StartsWith("DL"))
+            PAT_Model = PAT8XX.PAT810plus;
+        else if (SN.StartsWith("DM"))
+            PAT_Model = PAT8XX.PAT815plus;
+        else if (SN.StartsWith("DN"))
+            PAT_Model = PAT8XX.PAT820plus;
+        else if (SN.StartsWith("DO"))
+            PAT_Model = PAT8XX.METROiPATplus;
+        else
+            PAT_Model = PAT8XX.PAT820;
+
+        switch (PAT_Model)
+        {
+            case PAT8XX.METROiPAT:
+                meterNameText = "METROiPAT";
+                break;
+            case PAT8XX.PAT810:
+                meterNameText = "PAT-810";
+                break;
+            case PAT8XX.PAT815:
+                meterNameText = "PAT-815";
+                break;
+            case PAT8XX.PAT820:
+                meterNameText = "PAT-820";
+                break;
+            case PAT8XX.METROiPATplus:
+                meterNameText = "METROiPAT+";
+                break;
+            case PAT8XX.PAT810plus:
+                meterNameText = "PAT-810+";
+                break;
+            case PAT8XX.PAT815plus:
+                meterNameText = "PAT-815+";
+                break;
+            case PAT8XX.PAT820plus:
+                meterNameText = "PAT-820+";
+                break;
+            default:
+                meterNameText = "PAT-820";
+                break;
+        }
+    }
+
+    public static void LoadXMLConfigurator(StreamReader memory)
+    {
+        try
+        {
+            XmlDocument document = new XmlDocument();
+            document.XmlResolver = null;
+            document.Load(memory);
+            Parse(document.DocumentElement);
+        }
+        catch (Exception)
+        {
+        }
+        GC.Collect();
+    }
+
+    public static bool LoadXMLConfigurator()
+    {
+        try
+        {
+            XmlDocument document = new XmlDocument();
+            document.XmlResolver = null;
+            document.Load("\\Storage Card\\globalInfo.xml");
+            Parse(document.DocumentElement);
+            GC.Collect();
+            return true;
+        }
+        catch (Exception)
+        {
+        }
+        GC.Collect();
+        return false;
+    }
+
+    private static void Parse(XmlNode root)
+    {
+        try
+        {
+            XmlNode node = root.SelectSingleNode("version");
+            if (node != null)
+            {
+                try
+                {
+                    familyName = (string)node.SelectSingleNode("familyName").InnerText.Clone();
+                }
+                catch
+                {
+                    familyName = "AFE815";
+                }
+                interfaceVersion = (string)node.SelectSingleNode("intefaceVersion").InnerText.Clone();
+                pcbVersion = (string)node.SelectSingleNode("PCB").InnerText.Clone();
+            }
+
+            node = root.SelectSingleNode("path");
+            if (node != null)
+            {
+                MainInterface = (string)node.SelectSingleNode("mainInterface").InnerText.Clone();
+                ClientsList = (string)node.SelectSingleNode("clientsList").InnerText.Clone();
+                UpdateInterface = (string)node.SelectSingleNode("updateInterface").InnerText.Clone();
+                PCConnectionProvider = (string)node.SelectSingleNode("PCConnectionProvider").InnerText.Clone();
+                Watchdog = (string)node.SelectSingleNode("Watchdog").InnerText.Clone();
+            }
+
+            node = root.SelectSingleNode("SerialPort");
+            if (node != null)
+            {
+                SerialPort_Name = (string)node.SelectSingleNode("PortName").InnerText.Clone();
+                SerialPort_BaudRate = (string)node.SelectSingleNode("BaudRate").InnerText.Clone();
+                SerialPort_Parity = (string)node.SelectSingleNode("Parity").InnerText.Clone();
+                SerialPort_DataBits = (string)node.SelectSingleNode("DataBits").InnerText.Clone();
+                SerialPort_StopBits = (string)node.SelectSingleNode("StopBits").InnerText.Clone();
+            }
+
+            node = root.SelectSingleNode("mainInterface");
+            if (node != null)
+            {
+                autoProcedureFile = (string)node.SelectSingleNode("autoProcedureFile").InnerText.Clone();
+                autoProcedureCustomFile = (string)node.SelectSingleNode("autoProcedureCustomFile").InnerText.Clone();
+                settingsFilePath = (string)node.SelectSingleNode("settingsFilePath").InnerText.Clone();
+                meterConfigurationFile = (string)node.SelectSingleNode("meterConfigurationFile").InnerText.Clone();
+                usersFilePath = (string)node.SelectSingleNode("usersFilePath").InnerText.Clone();
+            }
+        }
+        catch (Exception)
+        {
+        }
+    }
+}

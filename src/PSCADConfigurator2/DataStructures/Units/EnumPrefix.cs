@@ -1,0 +1,31 @@
+namespace PSCADConfigurator.DataStructures.Units
+{
+    internal enum EnumPrefix
+    {
+        T = 12,
+        G = 9,
+        M = 6,
+        k = 3,
+        d = 2,
+        NaN = 0,
+        m = -3,
+        n = -6,
+        μ = -9,
+        p = -12
+    }
+
+    internal enum EnumUnit
+    {
+        A,
+        V,
+        m,
+        s,
+        Ω,
+        W,
+        VA,
+        Hz,
+        @var,
+        lx,
+        NaN
+    }
+}
