@@ -3,6 +3,7 @@ using ComponentFactory.Krypton.Ribbon;
 using ComponentFactory.Krypton.Toolkit;
 using System.Windows.Forms;
 using System.Xml;
+using PATConfigurator2;
 
 internal class Lang
 {

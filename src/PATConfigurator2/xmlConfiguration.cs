@@ -37,7 +37,8 @@ public class xmlConfiguration
         PAT810plus = 5,
         PAT815plus = 6,
         PAT820plus = 7,
-        METROiPATplus = 8
+        METROiPATplus = 8,
+        Universalne = NaN
     }
 
     public static void GenerateMeterModel(string _SN)

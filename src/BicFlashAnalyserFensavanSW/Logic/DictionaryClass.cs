@@ -1,5 +1,4 @@
 namespace PAT815.ApplicationData {
-    using PATConfiguratorPackage;
     using System;
     using System.Data;
     using System.Data.SQLite;
@@ -257,7 +256,7 @@ namespace PAT815.ApplicationData {
             }
             catch (Exception e)
             {
-                PATConfiguratorPackage.Logger.LogError("DictionaryClass.AddToDictionary: " + e.Message);
+                global::Logger.LogError("DictionaryClass.AddToDictionary: " + e.Message);
             }
             return false;
         }
@@ -275,7 +274,7 @@ namespace PAT815.ApplicationData {
             }
             catch (Exception e)
             {
-                PATConfiguratorPackage.Logger.LogError("DictionaryClass.AddToDictionary: " + e.Message);
+                global::Logger.LogError("DictionaryClass.AddToDictionary: " + e.Message);
             }
             return false;
         }
@@ -292,7 +291,7 @@ namespace PAT815.ApplicationData {
             }
             catch (Exception e)
             {
-                PATConfiguratorPackage.Logger.LogError("DictionaryClass.AddToDictionary: " + e.Message);
+                global::Logger.LogError("DictionaryClass.AddToDictionary: " + e.Message);
             }
             return false;
         }

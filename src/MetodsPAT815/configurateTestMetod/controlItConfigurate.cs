@@ -1,7 +1,7 @@
 namespace PATConfigurator.Procedures.configurateTestMetod
 {
     using PAT815.ApplicationData;
-    using PAT815.ApplicationData.PAT815_TestProcedures;
+    using static PAT815.ApplicationData.PAT815_TestProcedures;
     using System;
     using System.ComponentModel;
     using System.Drawing;

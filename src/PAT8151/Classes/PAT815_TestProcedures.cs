@@ -6,8 +6,7 @@ using System.Windows.Forms;
 using Pomocnicze;
 using System.Data.SQLite;
 using System.Data;
-using Fetcher;
-using xmlConfiguration;
+using static xmlConfiguration;
 
 namespace PAT815.ApplicationData
 {

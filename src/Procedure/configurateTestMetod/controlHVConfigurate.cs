@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using PAT815.ApplicationData.ApplicationSettingClass;
-using PAT815.ApplicationData.PAT815_TestProcedures;
+using static PAT815.ApplicationData.ApplicationSettingClass;
+using static PAT815.ApplicationData.PAT815_TestProcedures;
 using ComponentFactory.Krypton.Toolkit;
 using PAT815;
 using PATDataLink.CommunicationHandlers.ProcedureSettings.HVTestSettings;

@@ -14,7 +14,7 @@ internal class ApplicationDataAndAccesInSystem
     {
         if (!File.Exists(plik))
             return;
-        if (Environment.OSVersion.Version.Major < 6)
+        if (Environment.OSVersion.Platform != PlatformID.Win32NT || Environment.OSVersion.Version.Major < 6)
             return;
         FileSecurity od = File.GetAccessControl(plik);
         foreach (FileSystemAccessRule item in od.GetAccessRules(false, true, Type.GetType("System.Security.Principal.NTAccount")))
@@ -29,7 +29,7 @@ internal class ApplicationDataAndAccesInSystem
 
         if (!Directory.Exists(directory))
             return;
-        if (Environment.OSVersion.Version.Major < 6)
+        if (Environment.OSVersion.Platform != PlatformID.Win32NT || Environment.OSVersion.Version.Major < 6)
             return;
         DirectorySecurity od = Directory.GetAccessControl(directory);
         foreach (FileSystemAccessRule item in od.GetAccessRules(false, true, Type.GetType("System.Security.Principal.NTAccount")))

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using PSCADConfigurator.DataStructures.Units;
 
 public class BraroraUnit
 {

@@ -1,6 +1,6 @@
 using ComponentFactory.Krypton.Toolkit;
-using PAT815.ApplicationData.ApplicationSettingClass;
-using PAT815.ApplicationData.PAT815_TestProcedures;
+using static PAT815.ApplicationData.ApplicationSettingClass;
+using static PAT815.ApplicationData.PAT815_TestProcedures;
 using PATConfigurator.Properties;
 using PATDataLink.CommunicationHandlers;
 using System;

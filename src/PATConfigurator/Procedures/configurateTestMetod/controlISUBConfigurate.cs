@@ -1,9 +1,9 @@
 using ComponentFactory.Krypton.Toolkit;
-using PAT815.ApplicationData.ApplicationSettingClass;
+using static PAT815.ApplicationData.ApplicationSettingClass;
 using PATConfigurator.Properties;
 using System;
 using System.Windows.Forms;
-using PAT815.ApplicationData.PAT815_TestProcedures;
+using static PAT815.ApplicationData.PAT815_TestProcedures;
 
 namespace PATConfigurator.Procedures.configurateTestMetod
 {

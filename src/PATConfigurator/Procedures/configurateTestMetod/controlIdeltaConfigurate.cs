@@ -1,8 +1,8 @@
 using System;
 using System.Windows.Forms;
 using PAT815.ApplicationData;
-using PAT815.ApplicationData.PAT815_TestProcedures;
-using PAT815.ApplicationData.ApplicationSettingClass;
+using static PAT815.ApplicationData.PAT815_TestProcedures;
+using static PAT815.ApplicationData.ApplicationSettingClass;
 
 namespace PATConfigurator.Procedures.configurateTestMetod
 {

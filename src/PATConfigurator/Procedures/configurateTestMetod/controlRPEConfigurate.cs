@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using PAT815.ApplicationData;
-using PAT815.ApplicationData.ApplicationSettingClass;
-using PAT815.ApplicationData.PAT815_TestProcedures;
+using static PAT815.ApplicationData.ApplicationSettingClass;
+using static PAT815.ApplicationData.PAT815_TestProcedures;
 using PATDataLink.CommunicationHandlers;
 using PATDataLink.CommunicationHandlers.ProcedureSettings;
 

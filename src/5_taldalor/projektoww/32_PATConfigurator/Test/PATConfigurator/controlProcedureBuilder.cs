@@ -7,7 +7,7 @@ namespace PATConfigurator
     using System;
     using System.ComponentModel;
     using System.Windows.Forms;
-    using xmlConfiguration;
+    using static xmlConfiguration;
 
     internal class controlProcedureBuilder : mainFormChildrenControl
     {
