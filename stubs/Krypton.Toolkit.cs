@@ -210,8 +210,10 @@ namespace ComponentFactory.Krypton.Toolkit
         public PaletteState3 StateCommon { get; }
     }
 
-    public class KryptonComboBox : ComboBox
+    public class KryptonComboBox : ComboBox, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public KryptonComboBox() { StateCommon = new PaletteState3(this); }
         public PaletteState3 StateCommon { get; }
     }

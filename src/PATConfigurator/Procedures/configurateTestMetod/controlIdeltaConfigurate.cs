@@ -14,7 +14,7 @@ namespace PATConfigurator.Procedures.configurateTestMetod
             : base()
         {
             InitializeComponent();
-            _typPomiaru = PATDataLink.CommunicationHandlers.CommunicationHandler.MeasurementType.ISUB;
+            _typPomiaru = PATDataLink.CommunicationHandlers.CommunicationHandler.MeasurementType.Idelta;
 
             textBoxIdelta_time.Minimum = timeMin;
             textBoxIdelta_time.Maximum = timeMax;
@@ -34,7 +34,7 @@ namespace PATConfigurator.Procedures.configurateTestMetod
             {
 
                 TestParameter temporalTestProcedureStep = new TestParameter();
-                temporalTestProcedureStep.typ = PATDataLink.CommunicationHandlers.CommunicationHandler.MeasurementType.ISUB;
+                temporalTestProcedureStep.typ = PATDataLink.CommunicationHandlers.CommunicationHandler.MeasurementType.Idelta;
 
                 defaultSettinTestParameterIdelta setting = new defaultSettinTestParameterIdelta();
 
