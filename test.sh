@@ -4,4 +4,4 @@ set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build tests/PATConfigurator.Tests.csproj -nologo -v q
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
-xvfb-run -a mono "$runner" tests/bin/Debug/net48/PATConfigurator.Tests.dll -noappdomain
+timeout 1800 xvfb-run -a mono "$runner" tests/bin/Debug/net48/PATConfigurator.Tests.dll -noappdomain

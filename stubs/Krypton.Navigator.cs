@@ -78,9 +78,9 @@ namespace ComponentFactory.Krypton.Navigator
 
         public int Count { get { return pages.Count; } }
         public KryptonPage this[int index] { get { return pages[index]; } }
-        public void Add(KryptonPage page) { pages.Add(page); page.Navigator = owner; owner.PagesChanged(); }
-        public void AddRange(KryptonPage[] range) { foreach (KryptonPage page in range) { pages.Add(page); page.Navigator = owner; } owner.PagesChanged(); }
-        public void Remove(KryptonPage page) { if (pages.Remove(page)) { page.Navigator = null; owner.PagesChanged(); } }
+        public void Add(KryptonPage page) { AddRange(new[] { page }); }
+        public void AddRange(KryptonPage[] range) { foreach (KryptonPage page in range) { pages.Add(page); owner.Attach(page); } owner.PagesChanged(); }
+        public void Remove(KryptonPage page) { if (pages.Remove(page)) { owner.Detach(page); owner.PagesChanged(); } }
         public bool Contains(KryptonPage page) { return pages.Contains(page); }
         public int IndexOf(KryptonPage page) { return pages.IndexOf(page); }
         public IEnumerator<KryptonPage> GetEnumerator() { return pages.GetEnumerator(); }
@@ -126,13 +126,8 @@ namespace ComponentFactory.Krypton.Navigator
             set
             {
                 if (value == selected || (value != null && !Pages.Contains(value))) return;
-                if (selected != null) client.Controls.Remove(selected);
                 selected = value;
-                if (selected != null)
-                {
-                    selected.Dock = DockStyle.Fill;
-                    client.Controls.Add(selected);
-                }
+                foreach (KryptonPage page in Pages) ((Control)page).Visible = page == selected;
                 UpdateTabs();
                 SelectedPageChanged?.Invoke(this, EventArgs.Empty);
             }
@@ -144,10 +139,24 @@ namespace ComponentFactory.Krypton.Navigator
             set { SelectedPage = value >= 0 && value < Pages.Count ? Pages[value] : null; }
         }
 
+        internal void Attach(KryptonPage page)
+        {
+            page.Navigator = this;
+            page.Dock = DockStyle.Fill;
+            ((Control)page).Visible = false;
+            client.Controls.Add(page);
+        }
+
+        internal void Detach(KryptonPage page)
+        {
+            page.Navigator = null;
+            client.Controls.Remove(page);
+            if (page == selected) selected = null;
+        }
+
         internal void PagesChanged()
         {
-            if (selected != null && !Pages.Contains(selected)) { client.Controls.Remove(selected); selected = null; SelectedPage = FirstVisible(); }
-            else if (selected == null) SelectedPage = FirstVisible();
+            if (selected == null) SelectedPage = FirstVisible();
             UpdateTabs();
         }
 
@@ -159,10 +168,10 @@ namespace ComponentFactory.Krypton.Navigator
 
         internal void UpdateTabs()
         {
-            if (selected != null && !selected.Visible)
+            if ((selected == null || !selected.Visible) && FirstVisible() != selected)
             {
-                KryptonPage next = FirstVisible();
-                if (next != null) { SelectedPage = next; return; }
+                SelectedPage = FirstVisible();
+                return;
             }
             strip.Controls.Clear();
             foreach (KryptonPage page in Pages)
@@ -189,9 +198,9 @@ namespace ComponentFactory.Krypton.Navigator
                 ButtonSpecNavigator target = spec;
                 System.Windows.Forms.Button button = new System.Windows.Forms.Button();
                 button.AutoSize = true;
-                button.Name = "button_" + spec.UniqueName;
                 Action show = () =>
                 {
+                    button.Name = "button_" + target.UniqueName;
                     button.Text = target.Text;
                     button.Image = target.Image;
                     button.TextImageRelation = TextImageRelation.ImageBeforeText;

@@ -126,14 +126,14 @@ namespace ComponentFactory.Krypton.Toolkit
 
     public class ButtonSpec : Component
     {
-        string text;
+        string text, uniqueName;
         Image image;
         ButtonEnabled enabled = ButtonEnabled.Container;
         internal event EventHandler Changed;
 
         public string Text { get { return text; } set { text = value; Changed?.Invoke(this, EventArgs.Empty); } }
         public string ExtraText { get; set; }
-        public string UniqueName { get; set; }
+        public string UniqueName { get { return uniqueName; } set { uniqueName = value; Changed?.Invoke(this, EventArgs.Empty); } }
         public string ToolTipBody { get; set; }
         public string ToolTipTitle { get; set; }
         public bool AllowInheritToolTipTitle { get; set; }

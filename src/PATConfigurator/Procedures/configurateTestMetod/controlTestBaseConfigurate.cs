@@ -47,6 +47,15 @@ namespace PATConfigurator.Procedures.configurateTestMetod
         {
         }
 
+        /// <summary>
+        /// Przełącznik testu nosi nazwę testu nadaną kontrolce
+        /// </summary>
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            checkBoxEnable.Text = this.Text;
+        }
+
         private void checkBoxEnable_CheckedChanged(object sender, EventArgs e)
         {
             foreach (Control control in this.Controls)

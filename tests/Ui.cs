@@ -1,0 +1,89 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace PATConfigurator.Tests
+{
+    /// <summary>Answers the next modal dialog through its own controls, as a user would.</summary>
+    public static class Ui
+    {
+        public static void Answer(Func<Form, bool> isDialog, Action<Form> answer)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().ToArray().LastOrDefault(f => f.Visible && isDialog(f));
+                if (dialog == null) return;
+                timer.Stop();
+                timer.Dispose();
+                answer(dialog);
+            };
+            timer.Start();
+        }
+
+        public static void Answer<T>(Action<T> answer) where T : Form
+        {
+            Answer(f => f is T, f => answer((T)f));
+        }
+
+        public static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>The one control of its type below the parent.</summary>
+        public static T Of<T>(Control parent) where T : Control
+        {
+            foreach (Control control in parent.Controls)
+            {
+                T found = control as T ?? Of<T>(control);
+                if (found != null) return found;
+            }
+            return null;
+        }
+
+        /// <summary>Selects a navigator page by clicking the tab that shows its text.</summary>
+        public static void Tab(Control navigator, string text)
+        {
+            Of<FlowLayoutPanel>(navigator).Controls.OfType<Button>().Single(b => b.Text == text).PerformClick();
+        }
+
+        public static void Click(Control parent, string name)
+        {
+            Find<Button>(parent, name).PerformClick();
+        }
+
+        static void ClickText(Form dialog, string text)
+        {
+            dialog.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == text).PerformClick();
+        }
+
+        /// <summary>Confirms the next message box with Yes.</summary>
+        public static void AnswerYes()
+        {
+            Answer(f => f.GetType().Name.Contains("MessageBox"), f => ClickText(f, "Yes"));
+        }
+
+        /// <summary>Types a path into the next open or save dialog and accepts it.</summary>
+        public static void AnswerFile(string path)
+        {
+            Answer(f => f.GetType().FullName.Contains("CommonDialog"), f =>
+            {
+                f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                ClickText(f, f.Controls.OfType<Button>().Any(b => b.Text == "Save") ? "Save" : "Open");
+            });
+        }
+
+        public static Form Host(Control control)
+        {
+            var form = new Form { Width = 900, Height = 700 };
+            control.Dock = DockStyle.Fill;
+            form.Controls.Add(control);
+            form.Show();
+            return form;
+        }
+    }
+}
