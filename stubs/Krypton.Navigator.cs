@@ -99,6 +99,7 @@ namespace ComponentFactory.Krypton.Navigator
         {
             Pages = new KryptonPageCollection(this);
             strip.Dock = DockStyle.Fill;
+            strip.Name = "tabs";
             strip.WrapContents = false;
             buttons.Dock = DockStyle.Right;
             buttons.AutoSize = true;

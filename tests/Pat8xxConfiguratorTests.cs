@@ -42,7 +42,7 @@ namespace PATConfigurator.Tests
                     Assert.Equal("admin", row.Cells[1].Value);
                     row.Cells[1].Value = "bob";
                     var meter = Ui.Of<MeterSetting.meterSetingControl>(configurator);
-                    Ui.Tab(meter, "Dictionaries");
+                    Ui.Tab(Ui.Find<KryptonNavigator>(meter, "kryptonNavigator1"), "Dictionaries").PerformClick();
                     Ui.Find<TextBox>(meter, "textBoxEntry").Text = "Acme";
                     Ui.Click(meter, "buttonAdd");
 
@@ -159,8 +159,9 @@ namespace PATConfigurator.Tests
                     Ui.Click(builder, "buttonEditName");
 
                     grid.CurrentCell = grid.Rows[1].Cells[0];
-                    Ui.AnswerYes();
+                    var confirmed = Ui.AnswerMessage("Yes");
                     Ui.Click(builder, "buttonDelete");
+                    Assert.True(confirmed());
                     Assert.Equal(1, grid.Rows.Count);
 
                     Ui.Answer<frmGlobalVisualInspection>(dialog =>
@@ -223,13 +224,13 @@ namespace PATConfigurator.Tests
                     Ui.Click(navigator, "button_F71B3AA872D74D0D29903C2175277BB9");
                     Assert.Contains(navigator.Pages, p => p.Text == "PL" && p.Visible);
 
-                    Ui.Tab(navigator, "NL");
+                    Ui.Tab(navigator, "NL").PerformClick();
                     Ui.AnswerFile(copy);
                     Ui.Click(navigator, "button_09FF9B3B05E44F98768023D90FA639C3");
                     Assert.True(File.Exists(copy));
 
                     string loadedFile = Ui.Of<controlProcedureBuilder>(loaded).CurrentElement.FileInformation.Path;
-                    Ui.AnswerYes();
+                    Ui.AnswerMessage("Yes");
                     Ui.Click(navigator, "button_D9D75BF095F14E940D9F55FCF99387AE");
                     Assert.DoesNotContain(navigator.Pages, p => p.Text == "NL");
                     Assert.False(File.Exists(loadedFile));

@@ -10,8 +10,10 @@ namespace PATConfigurator.Tests
     /// <summary>Answers the next modal dialog through its own controls, as a user would.</summary>
     public static class Ui
     {
-        public static void Answer(Func<Form, bool> isDialog, Action<Form> answer)
+        /// <summary>Returns what tells whether the dialog came and was answered.</summary>
+        public static Func<bool> Answer(Func<Form, bool> isDialog, Action<Form> answer)
         {
+            bool answered = false;
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
@@ -19,14 +21,16 @@ namespace PATConfigurator.Tests
                 if (dialog == null) return;
                 timer.Stop();
                 timer.Dispose();
+                answered = true;
                 answer(dialog);
             };
             timer.Start();
+            return () => answered;
         }
 
-        public static void Answer<T>(Action<T> answer) where T : Form
+        public static Func<bool> Answer<T>(Action<T> answer) where T : Form
         {
-            Answer(f => f is T, f => answer((T)f));
+            return Answer(f => f is T, f => answer((T)f));
         }
 
         public static T Find<T>(Control parent, string name) where T : Control
@@ -45,10 +49,11 @@ namespace PATConfigurator.Tests
             return null;
         }
 
-        /// <summary>Selects a navigator page by clicking the tab that shows its text.</summary>
-        public static void Tab(Control navigator, string text)
+        /// <summary>The tab of a navigator that shows the text.</summary>
+        public static Button Tab(Control navigator, string text)
         {
-            Of<FlowLayoutPanel>(navigator).Controls.OfType<Button>().Single(b => b.Text == text).PerformClick();
+            Control tabs = navigator.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()).Single(c => c.Name == "tabs");
+            return tabs.Controls.OfType<Button>().Single(b => b.Text == text);
         }
 
         public static void Click(Control parent, string name)
@@ -61,10 +66,10 @@ namespace PATConfigurator.Tests
             dialog.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == text).PerformClick();
         }
 
-        /// <summary>Confirms the next message box with Yes.</summary>
-        public static void AnswerYes()
+        /// <summary>Answers the next message box with the button that shows the text (Yes, OK, …).</summary>
+        public static Func<bool> AnswerMessage(string button)
         {
-            Answer(f => f.GetType().Name.Contains("MessageBox"), f => ClickText(f, "Yes"));
+            return Answer(f => f.GetType().Name.Contains("MessageBox"), f => ClickText(f, button));
         }
 
         /// <summary>Types a path into the next open or save dialog and accepts it.</summary>
