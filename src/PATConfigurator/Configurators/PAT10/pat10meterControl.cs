@@ -156,7 +156,6 @@ namespace PATConfigurator.PAT10
             // 
             this.uiAutoOffTimeout.Name = "uiAutoOffTimeout";
             this.uiAutoOffTimeout.Maximum = new decimal(new int[] { 65535, 0, 0, 0 });
-            this.uiAutoOffTimeout.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // label_uiUn
             // 
@@ -168,7 +167,6 @@ namespace PATConfigurator.PAT10
             // 
             this.uiUn.Name = "uiUn";
             this.uiUn.Maximum = new decimal(new int[] { 65535, 0, 0, 0 });
-            this.uiUn.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // label_ucLanguage
             // 
@@ -206,7 +204,6 @@ namespace PATConfigurator.PAT10
             // 
             this.uiExpirationDateMonthTest.Name = "uiExpirationDateMonthTest";
             this.uiExpirationDateMonthTest.Maximum = new decimal(new int[] { 65535, 0, 0, 0 });
-            this.uiExpirationDateMonthTest.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // SETUP_APRNT_OFF
             // 
