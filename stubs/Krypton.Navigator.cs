@@ -11,10 +11,10 @@ using ComponentFactory.Krypton.Toolkit;
 
 namespace ComponentFactory.Krypton.Navigator
 {
-    public enum ButtonDisplayLogic { None, Context }
-    public enum CloseButtonAction { None, RemovePage }
-    public enum ButtonDisplay { Hide, ShowEnabled }
-    public enum MapKryptonPageImage { LargeMedium, Small }
+    public enum ButtonDisplayLogic { None }
+    public enum CloseButtonAction { None }
+    public enum ButtonDisplay { Hide }
+    public enum MapKryptonPageImage { LargeMedium }
 
     public class ButtonSpecNavigator : ButtonSpec { }
 

@@ -10,24 +10,23 @@ using System.Windows.Forms;
 
 namespace ComponentFactory.Krypton.Toolkit
 {
-    public enum PaletteBackStyle { ButtonCluster, ControlAlternate, ControlClient, ControlGroupBoxPanel, HeaderCustom1, PanelClient, WindowDocker, GridBackgroundList, TabCustom2 }
-    public enum PaletteState { Normal, Disabled }
-    public enum PaletteButtonStyle { Standalone, Standard }
+    public enum PaletteBackStyle { ButtonCluster, ControlAlternate, ControlClient, ControlGroupBoxPanel, HeaderCustom1, PanelClient, WindowDocker, TabCustom2 }
+    public enum PaletteState { Normal }
+    public enum PaletteButtonStyle { Standalone }
     public enum PaletteRelativeAlign { Near, Center, Far, Inherit }
     public enum LabelStyle { NormalControl, NormalPanel, BoldControl, TitleControl, ToolTip, AlternateControl, AlertHighPriority, KeyTip }
-    public enum VisualOrientation { Top, Bottom, Left, Right }
-    public enum DataGridViewStyle { Mixed, List, Sheet }
-    public enum GridStyle { List, Sheet }
-    public enum TabStyle { OneNote, HighProfile }
-    public enum TabBorderStyle { SlantOutsizeFar, RoundedOutsizeMedium }
-    public enum ButtonEnabled { Container, True, False }
+    public enum VisualOrientation { Left, Right }
+    public enum DataGridViewStyle { Mixed }
+    public enum GridStyle { Sheet }
+    public enum TabStyle { OneNote }
+    public enum TabBorderStyle { SlantOutsizeFar }
+    public enum ButtonEnabled { True, False }
 
     /// <summary>The palette: answers a real colour for every style.</summary>
     public class IPalette
     {
         public Color GetBackColor1(PaletteBackStyle style, PaletteState state)
         {
-            if (state == PaletteState.Disabled) return SystemColors.ControlLight;
             switch (style)
             {
                 case PaletteBackStyle.ControlAlternate:
@@ -55,13 +54,9 @@ namespace ComponentFactory.Krypton.Toolkit
     public static class KryptonMessageBox
     {
         public static DialogResult Show(string text) { return MessageBox.Show(text); }
-        public static DialogResult Show(string text, string caption) { return MessageBox.Show(text, caption); }
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) { return MessageBox.Show(text, caption, buttons); }
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(text, caption, buttons, icon); }
         public static DialogResult Show(IWin32Window owner, string text) { return MessageBox.Show(owner, text); }
-        public static DialogResult Show(IWin32Window owner, string text, string caption) { return MessageBox.Show(owner, text, caption); }
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) { return MessageBox.Show(text, caption, buttons, icon, defaultButton); }
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(owner, text, caption, buttons, icon); }
         public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) { return MessageBox.Show(owner, text, caption, buttons, icon, defaultButton); }
     }
 
@@ -128,7 +123,7 @@ namespace ComponentFactory.Krypton.Toolkit
     {
         string text, uniqueName;
         Image image;
-        ButtonEnabled enabled = ButtonEnabled.Container;
+        ButtonEnabled enabled = ButtonEnabled.True;
         internal event EventHandler Changed;
 
         public string Text { get { return text; } set { text = value; Changed?.Invoke(this, EventArgs.Empty); } }
@@ -159,7 +154,6 @@ namespace ComponentFactory.Krypton.Toolkit
         public KryptonButton() { Values = new ContentValues(s => base.Text = s, i => base.Image = i); TextImageRelation = TextImageRelation.ImageBeforeText; }
         public ContentValues Values { get; }
         public override string Text { get { return Values == null ? base.Text : Values.Text; } set { if (Values == null) base.Text = value; else Values.Text = value; } }
-        public PaletteButtonStyle ButtonStyle { get; set; }
     }
 
     public class KryptonColorStrings { public string MoreColors, RecentColors, StandardColors, ThemeColors, NoColor; }
@@ -176,14 +170,12 @@ namespace ComponentFactory.Krypton.Toolkit
         public PaletteState3 StateCommon { get; }
         public override string Text { get { return Values == null ? base.Text : Values.Text; } set { if (Values == null) base.Text = value; else Values.Text = value; } }
         public LabelStyle LabelStyle { get; set; }
-        public Orientation Orientation { get; set; }
     }
 
     public class KryptonCheckBox : CheckBox
     {
-        public KryptonCheckBox() { Values = new ContentValues(s => base.Text = s, i => base.Image = i); StateCommon = new PaletteState3(this); AutoSize = true; }
+        public KryptonCheckBox() { Values = new ContentValues(s => base.Text = s, i => base.Image = i); AutoSize = true; }
         public ContentValues Values { get; }
-        public PaletteState3 StateCommon { get; }
         public override string Text { get { return Values == null ? base.Text : Values.Text; } set { if (Values == null) base.Text = value; else Values.Text = value; } }
         public LabelStyle LabelStyle { get; set; }
         public VisualOrientation CheckPosition { get { return CheckAlign == ContentAlignment.MiddleRight ? VisualOrientation.Right : VisualOrientation.Left; } set { CheckAlign = value == VisualOrientation.Right ? ContentAlignment.MiddleRight : ContentAlignment.MiddleLeft; } }
@@ -204,18 +196,12 @@ namespace ComponentFactory.Krypton.Toolkit
         public ButtonSpecCollection<ButtonSpecAny> ButtonSpecs { get; } = new ButtonSpecCollection<ButtonSpecAny>();
     }
 
-    public class KryptonNumericUpDown : NumericUpDown
-    {
-        public KryptonNumericUpDown() { StateCommon = new PaletteState3(this); }
-        public PaletteState3 StateCommon { get; }
-    }
+    public class KryptonNumericUpDown : NumericUpDown { }
 
     public class KryptonComboBox : ComboBox, ISupportInitialize
     {
         public void BeginInit() { }
         public void EndInit() { }
-        public KryptonComboBox() { StateCommon = new PaletteState3(this); }
-        public PaletteState3 StateCommon { get; }
     }
 
     public class KryptonBorderEdge : Label
