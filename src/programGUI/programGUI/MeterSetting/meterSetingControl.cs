@@ -64,7 +64,7 @@ namespace PATConfigurator.MeterSetting
                 if (_dictionary.Open())
                     LoadDictionary();
             }
-            pageSettings.Visible = _settings != null;
+            pageSettingValues.Visible = _settings != null;
             pageDictionary.Visible = _dictionary != null;
         }
 
@@ -185,7 +185,7 @@ namespace PATConfigurator.MeterSetting
         private void InitializeComponent()
         {
             this.kryptonNavigator1 = new ComponentFactory.Krypton.Navigator.KryptonNavigator();
-            this.pageSettings = new ComponentFactory.Krypton.Navigator.KryptonPage();
+            this.pageSettingValues = new ComponentFactory.Krypton.Navigator.KryptonPage();
             this.dataGridViewSettings = new ComponentFactory.Krypton.Toolkit.KryptonDataGridView();
             this.columnKey = new ComponentFactory.Krypton.Toolkit.KryptonDataGridViewTextBoxColumn();
             this.columnValue = new ComponentFactory.Krypton.Toolkit.KryptonDataGridViewTextBoxColumn();
@@ -212,14 +212,14 @@ namespace PATConfigurator.MeterSetting
             this.kryptonNavigator1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.kryptonNavigator1.Name = "kryptonNavigator1";
             this.kryptonNavigator1.Pages.AddRange(new ComponentFactory.Krypton.Navigator.KryptonPage[] {
-            this.pageSettings,
+            this.pageSettingValues,
             this.pageDictionary});
             // 
-            // pageSettings
+            // pageSettingValues
             // 
-            this.pageSettings.Controls.Add(this.dataGridViewSettings);
-            this.pageSettings.Name = "pageSettings";
-            this.pageSettings.Text = "pageSettings";
+            this.pageSettingValues.Controls.Add(this.dataGridViewSettings);
+            this.pageSettingValues.Name = "pageSettingValues";
+            this.pageSettingValues.Text = "pageSettingValues";
             // 
             // dataGridViewSettings
             // 
@@ -339,7 +339,7 @@ namespace PATConfigurator.MeterSetting
         #endregion
 
         private ComponentFactory.Krypton.Navigator.KryptonNavigator kryptonNavigator1;
-        private ComponentFactory.Krypton.Navigator.KryptonPage pageSettings;
+        private ComponentFactory.Krypton.Navigator.KryptonPage pageSettingValues;
         private KryptonDataGridView dataGridViewSettings;
         private KryptonDataGridViewTextBoxColumn columnKey;
         private KryptonDataGridViewTextBoxColumn columnValue;
