@@ -79,8 +79,8 @@ namespace ComponentFactory.Krypton.Navigator
         public int Count { get { return pages.Count; } }
         public KryptonPage this[int index] { get { return pages[index]; } }
         public void Add(KryptonPage page) { AddRange(new[] { page }); }
-        public void AddRange(KryptonPage[] range) { foreach (KryptonPage page in range) { pages.Add(page); owner.Attach(page); } owner.PagesChanged(); }
-        public void Remove(KryptonPage page) { if (pages.Remove(page)) { owner.Detach(page); owner.PagesChanged(); } }
+        public void AddRange(KryptonPage[] range) { foreach (KryptonPage page in range) { pages.Add(page); owner.Attach(page); } owner.UpdateTabs(); }
+        public void Remove(KryptonPage page) { if (pages.Remove(page)) { owner.Detach(page); owner.UpdateTabs(); } }
         public bool Contains(KryptonPage page) { return pages.Contains(page); }
         public int IndexOf(KryptonPage page) { return pages.IndexOf(page); }
         public IEnumerator<KryptonPage> GetEnumerator() { return pages.GetEnumerator(); }
@@ -153,12 +153,6 @@ namespace ComponentFactory.Krypton.Navigator
             page.Navigator = null;
             client.Controls.Remove(page);
             if (page == selected) selected = null;
-        }
-
-        internal void PagesChanged()
-        {
-            if (selected == null) SelectedPage = FirstVisible();
-            UpdateTabs();
         }
 
         KryptonPage FirstVisible()

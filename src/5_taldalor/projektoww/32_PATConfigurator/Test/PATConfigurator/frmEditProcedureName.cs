@@ -25,7 +25,7 @@ namespace PATConfigurator.Procedures
             _testControls = new controlTestBaseConfigurate[] { controlRPE, controlRISO, controlIdelta, controlISUB, controlIt, controlIPE, controlPower, controlHV, controlRCD, controlRCD_IEC };
             foreach (PAT8XX model in Enum.GetValues(typeof(PAT8XX)))
             {
-                if (model != PAT8XX.NaN && !checkedListMeters.Items.Contains(model))
+                if (model != PAT8XX.NaN)
                     checkedListMeters.Items.Add(model);
             }
             pat8xxConfigurator.lang.WczytajAutoDlaKontenera(this.Controls, true, "frmEditProcedureName");
