@@ -2,6 +2,8 @@ using System.Data;
 using System.Data.SQLite;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
+using System.Text;
 using PAT815.ApplicationData;
 using PATDataLink.CommunicationHandlers;
 using Xunit;
@@ -55,10 +57,43 @@ namespace PATConfigurator.Tests
                 Assert.Equal(new[] { PAT8XX.PAT815 }, db.Procedure_GetMeterMerged(id));
                 Assert.Equal("Case", ((defaultSettinTestParameterVisualityTest)detail.configuration[0].setting).items[0]);
 
+                var forMeter = new PAT815_TestProcedures(file, true, PAT8XX.PAT815);
+                Assert.True(forMeter.Open());
+                Assert.True(forMeter.Procedure_GetDetailWithCode("P1").MultiBoxMode);
+                forMeter.Dispose();
+
                 db.DeleteProcedure(detail);
                 Assert.Empty(db.Procedure_GetList(null));
                 db.Dispose();
             }
+        }
+
+        [Fact]
+        public void ProcedureMerge_IgnoresAVisualInspectionThatOnlyOneHas()
+        {
+            var withVisual = new PAT815_TestProcedures.Procedure { ShortName = "P1", Name = "First" };
+            withVisual.configuration.Add(Test(CommunicationHandler.MeasurementType.RPE, new defaultSettinTestParameterRPE { limitR = 0.3f }));
+            withVisual.configuration.Add(Test(CommunicationHandler.MeasurementType.VisualInspection, new defaultSettinTestParameterVisualityTest()));
+            var without = new PAT815_TestProcedures.Procedure { ShortName = "P1", Name = "First" };
+            without.configuration.Add(Test(CommunicationHandler.MeasurementType.RPE, new defaultSettinTestParameterRPE { limitR = 0.3f }));
+            var db = new PAT815_TestProcedures("unused.proc", PAT8XX.NaN);
+            Assert.True(db.Merge(withVisual, without));
+            ((defaultSettinTestParameterRPE)without.configuration[0].setting).limitR = 0.5f;
+            Assert.False(db.Merge(withVisual, without));
+        }
+
+        [DllImport("libc")]
+        static extern int readlink(string path, byte[] buffer, int size);
+
+        /// <summary>How many handles this process holds open on the file.</summary>
+        static int OpenHandles(string file)
+        {
+            var buffer = new byte[4096];
+            return Directory.GetFiles("/proc/self/fd").Count(fd =>
+            {
+                int length = readlink(fd, buffer, buffer.Length);
+                return length > 0 && Encoding.UTF8.GetString(buffer, 0, length) == file;
+            });
         }
 
         [Fact]
@@ -120,6 +155,7 @@ namespace PATConfigurator.Tests
                 var file = dir.File("meterConfiguration.sqlite");
                 var meter = new MeterSettingClass(file);
                 Assert.True(meter.Open());
+                Assert.Equal(0, OpenHandles(file));
                 meter.Set(MeterSettingClass.settingKey.editDeviceControl_descriptionName, "Room");
                 meter.Set(MeterSettingClass.settingKey.editDeviceControl_description1Hide, true);
                 meter.SaveBuffer();

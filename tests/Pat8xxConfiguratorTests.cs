@@ -163,6 +163,8 @@ namespace PATConfigurator.Tests
                     Ui.Click(builder, "buttonDelete");
                     Assert.True(confirmed());
                     Assert.Equal(1, grid.Rows.Count);
+                    grid.CurrentCell = null;
+                    Assert.True(Ui.Find<Button>(builder, "buttonAddNew").Visible);
 
                     Ui.Answer<frmGlobalVisualInspection>(dialog =>
                     {

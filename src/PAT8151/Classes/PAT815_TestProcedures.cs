@@ -549,6 +549,7 @@ namespace PAT815.ApplicationData
                     rtn.ShortName = dr.GetString(1);
                     rtn.Name = dr.GetString(2);
                     rtn.Description = dr.GetString(3);
+                    rtn.MultiBoxMode = Pomocnicze.tryParse.toBool(dr["PRO_MultiBoxMode"].ToString(), false);
                 }
             }
             catch (Exception er)
@@ -688,6 +689,7 @@ namespace PAT815.ApplicationData
                         string sett = ApplicationSettingClass.SerializeDefaulSettng(newProcedure.configuration[i].setting);
                         cmd.Parameters.Add("@TES_Setting", DbType.String).Value = sett;
                         lineEffected = cmd.ExecuteNonQuery();
+                        cmd.Parameters.Clear();
                         if (lineEffected == 0)
                         {
                             RollBackTransaction();
@@ -941,7 +943,7 @@ namespace PAT815.ApplicationData
 
             if (proc1.configuration.Count + deltaC != proc2.configuration.Count) return false;
 
-            for (int i = 0; i < proc1.configuration.Count; i++)
+            for (int i = 0; i < proc1.configuration.Count && i < proc2.configuration.Count; i++)
             {
                 if (proc1.configuration[i].typ != proc2.configuration[i].typ) return false;
                 switch (proc1.configuration[i].typ)

@@ -102,7 +102,7 @@ namespace PAT815.ApplicationData
                 CreateStructure();
 
                 BufforAll();
-                connection.Clone();
+                connection.Close();
                 connection.Dispose();
                 connection = null;
                 return true;
@@ -131,6 +131,7 @@ namespace PAT815.ApplicationData
                 IDbCommand query = new SQLiteCommand(connection);
                 query.CommandText = table1;
                 query.ExecuteNonQuery();
+                query.Dispose();
 
 
                 return true;

@@ -212,13 +212,13 @@ namespace PATConfigurator
         {
             if (this.dataGridViewProcedureList.CurrentCell == null)
             {
-                this.tableLayoutPanel1.Visible = false;
+                this.buttonEditName.Visible = false;
                 this.labelDescriptionValue.Text = "";
             }
             else
             {
                 this.labelDescriptionValue.Text = this.currentSelectProcedure.Name;
-                this.tableLayoutPanel1.Visible = true;
+                this.buttonEditName.Visible = true;
             }
         }
 
