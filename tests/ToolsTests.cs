@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.IO;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 using PSCADConfigurator.DataStructures.Units;
@@ -29,6 +30,22 @@ namespace PATConfigurator.Tests
             Assert.Equal("Add", button.Text);
             en.WczytajAutoDlaKontenera(panel.Controls, false, "developerMeterSettingControl");
             Assert.Equal("Hide description", inner.Text);
+        }
+
+        [Fact]
+        public void LanguageFile_DamagedFileFailsAtOnce_MissingFileIsCreatedWhenAllowed()
+        {
+            using (var dir = new TempDir())
+            {
+                string damaged = dir.File("damaged.xml");
+                File.WriteAllText(damaged, "<Settings><unclosed>");
+                Task load = Task.Run(() => new Lang(damaged));
+                Assert.ThrowsAny<System.Exception>(() => load.Wait(5000));
+
+                string missing = dir.File("missing.xml");
+                new PATConfigurator2.Napisy(missing, "Settings", false, true).Save();
+                Assert.Contains("<Settings", File.ReadAllText(missing));
+            }
         }
 
         [Fact]

@@ -48,6 +48,8 @@ namespace PATConfigurator2
                 {
                     if (canCreateNew)
                         File.Delete(fileName);
+                    else
+                        throw new Exception("File [" + fileName + "] not found or is damage");
                     Application.DoEvents();
                     continue;
                 }
@@ -82,7 +84,8 @@ namespace PATConfigurator2
             {
                 if (canCreateNew)
                     CreateSettingsDocument();
-                throw new Exception("File [" + fileName + "] not found or is damage");
+                else
+                    throw new Exception("File [" + fileName + "] not found or is damage");
             }
             catch (Exception e)
             {

@@ -48,6 +48,10 @@ internal class BraroRaTools
                 width = 210;
                 height = 297;
                 break;
+            default:
+                width = (float)(page.Width * MM_PER_INCH / 100);
+                height = (float)(page.Height * MM_PER_INCH / 100);
+                break;
         }
         if (landscape)
         {
