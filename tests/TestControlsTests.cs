@@ -102,5 +102,24 @@ namespace PATConfigurator.Tests
                 Assert.Null(control.GetConfiguration());
             }
         }
+
+        [Theory]
+        [InlineData(typeof(controlIdeltaConfigurate), "textBoxIdelta_Limit")]
+        [InlineData(typeof(controlISUBConfigurate), "textBoxISUB_Limit")]
+        [InlineData(typeof(controlItConfigurate), "textBoxIt_Limit")]
+        [InlineData(typeof(controlIPEControls), "textBoxIPE_Limit")]
+        public void CurrentLimit_KeepsTheTwoDecimalsThatValidationAccepts(Type type, string box)
+        {
+            using (var form = new Form())
+            {
+                var control = Shown(type, form);
+                Find<CheckBox>(control, "checkBoxEnable").Checked = true;
+                Type(control, box, "0.03");
+                Assert.True(control.ValidateConfiguration());
+                var second = Shown(type, form);
+                second.FillConfiguration(control.GetConfiguration());
+                Assert.Equal("0.03", Find<Control>(second, box).Text);
+            }
+        }
     }
 }

@@ -54,7 +54,7 @@ namespace PATConfigurator.Procedures.configurateTestMetod
                     configuration.time = int.Parse(textBoxIt_time.Text);
                 }
 
-                configuration.Limit = (float)Convert.ToSingle(Math.Round(float.Parse(textBoxIt_Limit.Text), 1)*0.001);
+                configuration.Limit = (float)Convert.ToSingle(Math.Round(float.Parse(textBoxIt_Limit.Text), 2)*0.001);
                 configuration.changePolarity = checkBoxPolarity.Checked;
               
                 

@@ -53,7 +53,7 @@ namespace PATConfigurator.Procedures.configurateTestMetod
                     setting.time = -1;
                 else
                     setting.time = int.Parse(textBoxIPE_time.Text);
-                setting.Limit = Math.Round(decimal.Parse(textBoxIPE_Limit.Text), 1) * (decimal)0.001;
+                setting.Limit = Math.Round(decimal.Parse(textBoxIPE_Limit.Text), 2) * (decimal)0.001;
                 setting.clamp = checkBoxClamp.Checked;
                 setting.changePolarity = checkBoxPolarity.Checked;
                 meteringParameter.setting = setting;

@@ -42,7 +42,7 @@ namespace PATConfigurator.Procedures.configurateTestMetod
                 {
                     ustawieniaIsub.time = Convert.ToSingle(int.Parse(textBoxISUB_time.Text));
                 }
-                ustawieniaIsub.Limit = Convert.ToSingle(Math.Round(float.Parse(this.textBoxISUB_Limit.Text), 1) * 0.001);
+                ustawieniaIsub.Limit = Convert.ToSingle(Math.Round(float.Parse(this.textBoxISUB_Limit.Text), 2) * 0.001);
                 test.setting = ustawieniaIsub;
                 return test;
             }
