@@ -106,7 +106,7 @@ static class Program
         for (int i = 0; i < pages.Length; i++)
             foreach (pat10SettingsTest test in lists[i])
                 Console.WriteLine("{0}\t{1}\ttime={2}\tlimit={3}\tprobe={4}", pages[i], test.typ, test.time, test.limit, test.probe);
-        foreach (var field in typeof(pat10Meteretting).GetFields())
+        foreach (var field in typeof(pat10MeterSetting).GetFields())
             Console.WriteLine("{0}={1}", field.Name, field.GetValue(settings.meterSetting));
     }
 }

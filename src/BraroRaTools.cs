@@ -136,7 +136,7 @@ internal class BraroRaTools
     {
         if (value > 3000)
             return "";
-        string[,] MokoRomaUnit = new string[,] {  
+        string[,] romanDigits = new string[,] {  
 												{"M", "C", "X", "I"},  
 												{"MM", "CC", "XX", "II"},  
 												{"MMM", "CCC", "XXX", "III"},  
@@ -157,7 +157,7 @@ internal class BraroRaTools
             value = value - (p * w);
             if (p > 0)
             {
-                wynik.Append(MokoRomaUnit[p - 1, i]);
+                wynik.Append(romanDigits[p - 1, i]);
             }
         }
 

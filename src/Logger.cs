@@ -74,7 +74,7 @@ internal static class Logger
 
 
     #endregion
-    #region Method atwLog
+    #region Method Log
 
     public static void CleanupLog(int maxSizeInMegabytes)
     {
@@ -91,9 +91,9 @@ internal static class Logger
                 }
             }
         }
-        catch (Exception alwe)
+        catch (Exception ex)
         {
-            WriteError(alwe);
+            WriteError(ex);
         }
 
     }

@@ -228,7 +228,7 @@ namespace PATConfigurator.PAT10
 
             if (ValidateTestTypeAndMeter(_Settings.Model, pat10SettingsTest.TestType.PRCD_10mA))
             {
-                int icnt = 0;
+                int prcdIndex = 0;
                 for (int i = 0; i < _Settings.PRCD_10mA.Count; i++)
                 {
                     //test dostepne dla danego miernika
@@ -257,9 +257,9 @@ namespace PATConfigurator.PAT10
                         if (_Settings.PRCD_10mA[i].typ == pat10SettingsTest.TestType.PRCD_10mA)
                         {
                             
-                            _Settings.PRCD_10mA[i].limit = icnt;
+                            _Settings.PRCD_10mA[i].limit = prcdIndex;
                             
-                            icnt++;
+                            prcdIndex++;
                         }
                             
 

@@ -32,7 +32,7 @@ namespace PATConfigurator.PAT10
         }
     }
 
-    public class pat10Meteretting
+    public class pat10MeterSetting
     {
         public UInt16 uiAutoOffTimeout = 600;
         public UInt16 uiUn = 230;
@@ -81,7 +81,7 @@ namespace PATConfigurator.PAT10
         public List<pat10SettingsTest> IEC = new List<pat10SettingsTest>();
         public List<pat10SettingsTest> PRCD_10mA = new List<pat10SettingsTest>();
         public List<pat10SettingsTest> PRCD_30mA = new List<pat10SettingsTest>();
-        public pat10Meteretting meterSetting = new pat10Meteretting();
+        public pat10MeterSetting meterSetting = new pat10MeterSetting();
     }
 
     public class pat10SettingTestControl : System.Windows.Forms.UserControl

@@ -5,7 +5,7 @@ using ComponentFactory.Krypton.Toolkit;
 namespace PATConfigurator.PAT10
 {
     /// <summary>
-    /// Ustawienia miernika PAT-10: pole edycji dla każdego ustawienia pat10Meteretting
+    /// Ustawienia miernika PAT-10: pole edycji dla każdego ustawienia pat10MeterSetting
     /// </summary>
     public class pat10meterControl : System.Windows.Forms.UserControl
     {
@@ -20,11 +20,11 @@ namespace PATConfigurator.PAT10
             lang.WczytajAutoDlaKontenera(this.Controls, false, "pat10meterControl");
         }
 
-        public pat10Meteretting Configuration
+        public pat10MeterSetting Configuration
         {
             get
             {
-                pat10Meteretting c = new pat10Meteretting();
+                pat10MeterSetting c = new pat10MeterSetting();
                 c.uiAutoOffTimeout = Convert.ToUInt16(this.uiAutoOffTimeout.Value);
                 c.uiUn = Convert.ToUInt16(this.uiUn.Value);
                 c.ucLanguage = this.ucLanguage.Text;

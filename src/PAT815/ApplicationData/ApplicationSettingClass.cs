@@ -82,7 +82,7 @@ namespace PAT815.ApplicationData
         /// </summary>
         internal bool KeyboardScreenOn { get { return keyboardScreenOn; } set { keyboardScreenOn = value; Set(settingKey.main_KeyboardOn, value); ; } }
         /// <summary>
-        /// Właściwość odpowiada za stan masywak dzwiękowych
+        /// Właściwość odpowiada za stan komunikatów dźwiękowych
         /// </summary>
         internal bool SounMessage { get { return soundMessage; } set { soundMessage = value; Set(settingKey.main_SoundMessage, value); } }
         /// <summary>
@@ -583,7 +583,7 @@ namespace PAT815.ApplicationData
 
 
          /// <summary>
-        /// Kalsa obsługi ustawień domyślnych RPE
+        /// Klasa obsługi ustawień domyślnych RPE
         /// </summary>
         public class defaultSettinTestParameterRPE : defaultSettinTestParameter
         {

@@ -59,10 +59,10 @@ namespace PAT815.ApplicationData
         }
 
         /// <summary>
-        /// Funkcja buduje ólńąc połączenia do bazy SQLITEz
+        /// Funkcja buduje łańcuch połączenia do bazy SQLite
         /// </summary>
         /// <param name="password">Hasło szyfrujące bazę danych</param>
-        /// <returns>Ólńącze połączenia bazydanych</returns>
+        /// <returns>Łańcuch połączenia bazy danych</returns>
         string BuildConnectionString(bool password)
         {
             string conn = "Data Source=" + filename + @";Version=3;" +
@@ -79,7 +79,7 @@ namespace PAT815.ApplicationData
         }
 
         /// <summary>
-        /// Roozpoczyna połączenie do bazy danycz
+        /// Rozpoczyna połączenie do bazy danych
         /// </summary>
         /// <returns>True gdy sukces</returns>
         internal bool Open()

@@ -14,12 +14,12 @@ namespace PAT815.ApplicationData
     {
         private SQLiteConnection connection;
         private string currentFile;
-        private PAT8XX metetModel;
+        private PAT8XX meterModel;
         private bool _readWrite;
 
         private PAT8XX MeterModel
         {
-            set { this.metetModel = value; }
+            set { this.meterModel = value; }
         }
 
         internal PAT815_TestProcedures(string file, PAT8XX meter)
@@ -31,7 +31,7 @@ namespace PAT815.ApplicationData
         {
             this.currentFile = file;
             _readWrite = readWrite;
-            metetModel = meter;
+            meterModel = meter;
         }
 
         private string BuildConnectionString(bool readWrite, bool password)
@@ -367,19 +367,19 @@ namespace PAT815.ApplicationData
             {
                 command.Connection = connection;
                 StringBuilder query = new StringBuilder();
-                if (metetModel == PAT8XX.Universalne)
+                if (meterModel == PAT8XX.Universalne)
                 {
                     query.Append("SELECT * FROM [Procedures]");
                 }
                 else
                 {
                     query.Append("SELECT DISTINCT [Procedures].* FROM [MeterMerge]JOIN [Procedures] ON [Procedures].PROk_1_ID = [MeterMerge].PRO_ID");
-                    query.Append(" WHERE [MeterMerge].MET_Name = '" + metetModel.ToString() + "'");
+                    query.Append(" WHERE [MeterMerge].MET_Name = '" + meterModel.ToString() + "'");
                 }
 
                 if (!string.IsNullOrEmpty(filter))
                 {
-                    if (metetModel == PAT8XX.Universalne)
+                    if (meterModel == PAT8XX.Universalne)
                         query.Append(" WHERE ");
                     else
                         query.Append(" AND ");
@@ -439,7 +439,7 @@ namespace PAT815.ApplicationData
             {
                 SQLiteCommand cmd = new SQLiteCommand();
                 cmd.Connection = connection;
-                if (metetModel == PAT8XX.Universalne)
+                if (meterModel == PAT8XX.Universalne)
                 {
                     cmd.CommandText = "SELECT * FROM `Procedures` WHERE `PROk_1_ID` =" + ID.ToString();
                 }
@@ -447,7 +447,7 @@ namespace PAT815.ApplicationData
                 {
                     cmd.CommandText = "SELECT DISTINCT [Procedures].* FROM [MeterMerge] JOIN [Procedures] " +
                                       "ON [Procedures].PROk_1_ID = [MeterMerge].PRO_ID " +
-                                      "WHERE [MeterMerge].MET_Name = '" + metetModel.ToString() + "' AND [MeterMerge].PRO_ID = " + ID.ToString();
+                                      "WHERE [MeterMerge].MET_Name = '" + meterModel.ToString() + "' AND [MeterMerge].PRO_ID = " + ID.ToString();
                 }
                 dr = cmd.ExecuteReader();
                 if (dr.Read())
@@ -529,7 +529,7 @@ namespace PAT815.ApplicationData
             {
                 SQLiteCommand cmd = new SQLiteCommand();
                 cmd.Connection = connection;
-                if (metetModel == PAT8XX.Universalne)
+                if (meterModel == PAT8XX.Universalne)
                 {
                     cmd.CommandText = "SELECT * FROM `Procedures` WHERE `PRO_ShortName` =@PRO_ShortName;";
                     cmd.Parameters.Add("@PRO_ShortName", DbType.String).Value = code;
@@ -538,7 +538,7 @@ namespace PAT815.ApplicationData
                 {
                     cmd.CommandText = "SELECT DISTINCT [Procedures].* FROM [MeterMerge] JOIN [Procedures] " +
                                       "ON [Procedures].PROk_1_ID = [MeterMerge].PRO_ID " +
-                                      "WHERE [MeterMerge].MET_Name = '" + metetModel.ToString() + "' AND [Procedures].PRO_ShortName=@PRO_ShortName";
+                                      "WHERE [MeterMerge].MET_Name = '" + meterModel.ToString() + "' AND [Procedures].PRO_ShortName=@PRO_ShortName";
                     cmd.Parameters.Add("@PRO_ShortName", DbType.String).Value = code;
                 }
                 dr = cmd.ExecuteReader();

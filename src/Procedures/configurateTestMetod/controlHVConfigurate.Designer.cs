@@ -28,7 +28,7 @@ namespace PATConfigurator.Procedures.configurateTestMetod
         /// </summary>
         private void InitializeComponent()
         {
-            this.tableLayoutIdelta = new System.Windows.Forms.TableLayoutPanel();
+            this.tableLayoutHV = new System.Windows.Forms.TableLayoutPanel();
             this.labelHV_time = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
             this.textBoxHV_time = new ComponentFactory.Krypton.Toolkit.KryptonNumericUpDown();
             this.labelHV_TimeError = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
@@ -37,36 +37,36 @@ namespace PATConfigurator.Procedures.configurateTestMetod
             this.labelHV_LimitError = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
             this.textBoxHV_Limit = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
             this.labelHV_limit = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
-            this.tableLayoutIdelta.SuspendLayout();
+            this.tableLayoutHV.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.textBoxUn)).BeginInit();
             this.SuspendLayout();
             // 
-            // tableLayoutIdelta
+            // tableLayoutHV
             // 
-            this.tableLayoutIdelta.AutoSize = true;
-            this.tableLayoutIdelta.ColumnCount = 4;
-            this.tableLayoutIdelta.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
-            this.tableLayoutIdelta.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
-            this.tableLayoutIdelta.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 20F));
-            this.tableLayoutIdelta.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
-            this.tableLayoutIdelta.Controls.Add(this.labelHV_time, 0, 1);
-            this.tableLayoutIdelta.Controls.Add(this.textBoxHV_time, 1, 1);
-            this.tableLayoutIdelta.Controls.Add(this.labelHV_TimeError, 3, 1);
-            this.tableLayoutIdelta.Controls.Add(this.labelUn, 0, 0);
-            this.tableLayoutIdelta.Controls.Add(this.textBoxUn, 1, 0);
-            this.tableLayoutIdelta.Controls.Add(this.labelHV_LimitError, 3, 2);
-            this.tableLayoutIdelta.Controls.Add(this.textBoxHV_Limit, 1, 2);
-            this.tableLayoutIdelta.Controls.Add(this.labelHV_limit, 0, 2);
-            this.tableLayoutIdelta.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tableLayoutIdelta.Enabled = false;
-            this.tableLayoutIdelta.Location = new System.Drawing.Point(0, 29);
-            this.tableLayoutIdelta.Name = "tableLayoutIdelta";
-            this.tableLayoutIdelta.RowCount = 3;
-            this.tableLayoutIdelta.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutIdelta.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutIdelta.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutIdelta.Size = new System.Drawing.Size(542, 83);
-            this.tableLayoutIdelta.TabIndex = 6;
+            this.tableLayoutHV.AutoSize = true;
+            this.tableLayoutHV.ColumnCount = 4;
+            this.tableLayoutHV.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
+            this.tableLayoutHV.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
+            this.tableLayoutHV.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 20F));
+            this.tableLayoutHV.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
+            this.tableLayoutHV.Controls.Add(this.labelHV_time, 0, 1);
+            this.tableLayoutHV.Controls.Add(this.textBoxHV_time, 1, 1);
+            this.tableLayoutHV.Controls.Add(this.labelHV_TimeError, 3, 1);
+            this.tableLayoutHV.Controls.Add(this.labelUn, 0, 0);
+            this.tableLayoutHV.Controls.Add(this.textBoxUn, 1, 0);
+            this.tableLayoutHV.Controls.Add(this.labelHV_LimitError, 3, 2);
+            this.tableLayoutHV.Controls.Add(this.textBoxHV_Limit, 1, 2);
+            this.tableLayoutHV.Controls.Add(this.labelHV_limit, 0, 2);
+            this.tableLayoutHV.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutHV.Enabled = false;
+            this.tableLayoutHV.Location = new System.Drawing.Point(0, 29);
+            this.tableLayoutHV.Name = "tableLayoutHV";
+            this.tableLayoutHV.RowCount = 3;
+            this.tableLayoutHV.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tableLayoutHV.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tableLayoutHV.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tableLayoutHV.Size = new System.Drawing.Size(542, 83);
+            this.tableLayoutHV.TabIndex = 6;
             // 
             // labelHV_time
             // 
@@ -175,19 +175,19 @@ namespace PATConfigurator.Procedures.configurateTestMetod
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoSize = true;
-            this.Controls.Add(this.tableLayoutIdelta);
+            this.Controls.Add(this.tableLayoutHV);
             this.Name = "controlHVConfigurate";
             this.Size = new System.Drawing.Size(542, 112);
-            this.Controls.SetChildIndex(this.tableLayoutIdelta, 0);
-            this.tableLayoutIdelta.ResumeLayout(false);
-            this.tableLayoutIdelta.PerformLayout();
+            this.Controls.SetChildIndex(this.tableLayoutHV, 0);
+            this.tableLayoutHV.ResumeLayout(false);
+            this.tableLayoutHV.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.textBoxUn)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }
         #endregion
 
-        private System.Windows.Forms.TableLayoutPanel tableLayoutIdelta;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutHV;
         private ComponentFactory.Krypton.Toolkit.KryptonLabel labelHV_time;
         private ComponentFactory.Krypton.Toolkit.KryptonNumericUpDown textBoxHV_time;
         private ComponentFactory.Krypton.Toolkit.KryptonLabel labelHV_TimeError;

@@ -27,7 +27,7 @@ namespace PATConfigurator.Procedures.configurateTestMetod
 
         internal override void SetDefault()
         {
-            tableLayoutIdelta.BackColor = KryptonManager.CurrentGlobalPalette.GetBackColor1(PaletteBackStyle.PanelClient, PaletteState.Normal);
+            tableLayoutHV.BackColor = KryptonManager.CurrentGlobalPalette.GetBackColor1(PaletteBackStyle.PanelClient, PaletteState.Normal);
 
             var datasourse = new Dictionary<HVMode, string>
             {

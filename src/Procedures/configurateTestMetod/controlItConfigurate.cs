@@ -10,7 +10,7 @@ namespace PATConfigurator.Procedures.configurateTestMetod
     public class controlItConfigurate : controlTestBaseConfigurate
     {
         private IContainer components;
-        private TableLayoutPanel tableLayoutIdelta;
+        private TableLayoutPanel tableLayoutIt;
         private ComponentFactory.Krypton.Toolkit.KryptonLabel labelIt_time;
         private ComponentFactory.Krypton.Toolkit.KryptonNumericUpDown textBoxIt_time;
         private ComponentFactory.Krypton.Toolkit.KryptonLabel labelIt_Limit;
@@ -32,7 +32,7 @@ namespace PATConfigurator.Procedures.configurateTestMetod
 
         internal override void SetDefault()
         {
-            this.tableLayoutIdelta.BackColor = ComponentFactory.Krypton.Toolkit.KryptonManager.CurrentGlobalPalette.GetBackColor1(ComponentFactory.Krypton.Toolkit.PaletteBackStyle.PanelClient, ComponentFactory.Krypton.Toolkit.PaletteState.Normal);
+            this.tableLayoutIt.BackColor = ComponentFactory.Krypton.Toolkit.KryptonManager.CurrentGlobalPalette.GetBackColor1(ComponentFactory.Krypton.Toolkit.PaletteBackStyle.PanelClient, ComponentFactory.Krypton.Toolkit.PaletteState.Normal);
             this.textBoxIt_time.Value = 5;
             this.textBoxIt_Limit.Text = 0.1f.ToString();
         }
@@ -158,7 +158,7 @@ namespace PATConfigurator.Procedures.configurateTestMetod
 
         private void InitializeComponent()
         {
-            this.tableLayoutIdelta = new TableLayoutPanel();
+            this.tableLayoutIt = new TableLayoutPanel();
             this.labelIt_time = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
             this.textBoxIt_time = new ComponentFactory.Krypton.Toolkit.KryptonNumericUpDown();
             this.labelIt_Limit = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
@@ -167,35 +167,35 @@ namespace PATConfigurator.Procedures.configurateTestMetod
             this.labelIt_LimitError = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
             this.checkBox_t_continuity = new ComponentFactory.Krypton.Toolkit.KryptonCheckBox();
             this.checkBoxPolarity = new ComponentFactory.Krypton.Toolkit.KryptonCheckBox();
-            this.tableLayoutIdelta.SuspendLayout();
+            this.tableLayoutIt.SuspendLayout();
             this.SuspendLayout();
             // 
-            // tableLayoutIdelta
+            // tableLayoutIt
             // 
-            this.tableLayoutIdelta.AutoSize = true;
-            this.tableLayoutIdelta.ColumnCount = 4;
-            this.tableLayoutIdelta.ColumnStyles.Add(new ColumnStyle());
-            this.tableLayoutIdelta.ColumnStyles.Add(new ColumnStyle());
-            this.tableLayoutIdelta.ColumnStyles.Add(new ColumnStyle());
-            this.tableLayoutIdelta.ColumnStyles.Add(new ColumnStyle());
-            this.tableLayoutIdelta.Controls.Add(this.labelIt_time, 0, 0);
-            this.tableLayoutIdelta.Controls.Add(this.textBoxIt_time, 1, 0);
-            this.tableLayoutIdelta.Controls.Add(this.labelIt_Limit, 0, 1);
-            this.tableLayoutIdelta.Controls.Add(this.textBoxIt_Limit, 1, 1);
-            this.tableLayoutIdelta.Controls.Add(this.labelIt_TimeError, 3, 0);
-            this.tableLayoutIdelta.Controls.Add(this.labelIt_LimitError, 3, 1);
-            this.tableLayoutIdelta.Controls.Add(this.checkBox_t_continuity, 2, 0);
-            this.tableLayoutIdelta.Controls.Add(this.checkBoxPolarity, 1, 2);
-            this.tableLayoutIdelta.Dock = DockStyle.Fill;
-            this.tableLayoutIdelta.Enabled = false;
-            this.tableLayoutIdelta.Location = new Point(0, 29);
-            this.tableLayoutIdelta.Name = "tableLayoutIdelta";
-            this.tableLayoutIdelta.RowCount = 3;
-            this.tableLayoutIdelta.RowStyles.Add(new RowStyle());
-            this.tableLayoutIdelta.RowStyles.Add(new RowStyle());
-            this.tableLayoutIdelta.RowStyles.Add(new RowStyle());
-            this.tableLayoutIdelta.Size = new Size(491, 82);
-            this.tableLayoutIdelta.TabIndex = 6;
+            this.tableLayoutIt.AutoSize = true;
+            this.tableLayoutIt.ColumnCount = 4;
+            this.tableLayoutIt.ColumnStyles.Add(new ColumnStyle());
+            this.tableLayoutIt.ColumnStyles.Add(new ColumnStyle());
+            this.tableLayoutIt.ColumnStyles.Add(new ColumnStyle());
+            this.tableLayoutIt.ColumnStyles.Add(new ColumnStyle());
+            this.tableLayoutIt.Controls.Add(this.labelIt_time, 0, 0);
+            this.tableLayoutIt.Controls.Add(this.textBoxIt_time, 1, 0);
+            this.tableLayoutIt.Controls.Add(this.labelIt_Limit, 0, 1);
+            this.tableLayoutIt.Controls.Add(this.textBoxIt_Limit, 1, 1);
+            this.tableLayoutIt.Controls.Add(this.labelIt_TimeError, 3, 0);
+            this.tableLayoutIt.Controls.Add(this.labelIt_LimitError, 3, 1);
+            this.tableLayoutIt.Controls.Add(this.checkBox_t_continuity, 2, 0);
+            this.tableLayoutIt.Controls.Add(this.checkBoxPolarity, 1, 2);
+            this.tableLayoutIt.Dock = DockStyle.Fill;
+            this.tableLayoutIt.Enabled = false;
+            this.tableLayoutIt.Location = new Point(0, 29);
+            this.tableLayoutIt.Name = "tableLayoutIt";
+            this.tableLayoutIt.RowCount = 3;
+            this.tableLayoutIt.RowStyles.Add(new RowStyle());
+            this.tableLayoutIt.RowStyles.Add(new RowStyle());
+            this.tableLayoutIt.RowStyles.Add(new RowStyle());
+            this.tableLayoutIt.Size = new Size(491, 82);
+            this.tableLayoutIt.TabIndex = 6;
             // 
             // labelIt_time
             // 
@@ -290,7 +290,7 @@ namespace PATConfigurator.Procedures.configurateTestMetod
             // 
             // checkBoxPolarity
             // 
-            this.tableLayoutIdelta.SetColumnSpan(this.checkBoxPolarity, 2);
+            this.tableLayoutIt.SetColumnSpan(this.checkBoxPolarity, 2);
             this.checkBoxPolarity.LabelStyle = ComponentFactory.Krypton.Toolkit.LabelStyle.NormalControl;
             this.checkBoxPolarity.Location = new Point(103, 59);
             this.checkBoxPolarity.Name = "checkBoxPolarity";
@@ -304,12 +304,12 @@ namespace PATConfigurator.Procedures.configurateTestMetod
             this.AutoScaleDimensions = new SizeF(6F, 13F);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.AutoSize = true;
-            this.Controls.Add(this.tableLayoutIdelta);
+            this.Controls.Add(this.tableLayoutIt);
             this.Name = "controlItConfigurate";
             this.Size = new Size(491, 111);
-            this.Controls.SetChildIndex(this.tableLayoutIdelta, 0);
-            this.tableLayoutIdelta.ResumeLayout(false);
-            this.tableLayoutIdelta.PerformLayout();
+            this.Controls.SetChildIndex(this.tableLayoutIt, 0);
+            this.tableLayoutIt.ResumeLayout(false);
+            this.tableLayoutIt.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
         }

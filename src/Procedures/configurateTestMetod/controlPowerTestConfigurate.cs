@@ -10,7 +10,7 @@ namespace PATConfigurator.Procedures.configurateTestMetod
     public class controlPowerTestConfigurate : controlTestBaseConfigurate
     {
         private IContainer components;
-        private TableLayoutPanel tableLayoutIdelta;
+        private TableLayoutPanel tableLayoutPowerTest;
         private ComponentFactory.Krypton.Toolkit.KryptonLabel labelPowerTest_time;
         private ComponentFactory.Krypton.Toolkit.KryptonNumericUpDown textBoxPowerTest_time;
         private ComponentFactory.Krypton.Toolkit.KryptonLabel labelPowerTest_TimeError;
@@ -30,7 +30,7 @@ namespace PATConfigurator.Procedures.configurateTestMetod
 
         internal override void SetDefault()
         {
-            this.tableLayoutIdelta.BackColor = ComponentFactory.Krypton.Toolkit.KryptonManager.CurrentGlobalPalette.GetBackColor1(ComponentFactory.Krypton.Toolkit.PaletteBackStyle.PanelClient, ComponentFactory.Krypton.Toolkit.PaletteState.Normal);
+            this.tableLayoutPowerTest.BackColor = ComponentFactory.Krypton.Toolkit.KryptonManager.CurrentGlobalPalette.GetBackColor1(ComponentFactory.Krypton.Toolkit.PaletteBackStyle.PanelClient, ComponentFactory.Krypton.Toolkit.PaletteState.Normal);
             this.textBoxPowerTest_time.Value = 10;
         }
 
@@ -131,37 +131,37 @@ namespace PATConfigurator.Procedures.configurateTestMetod
 
         private void InitializeComponent()
         {
-            this.tableLayoutIdelta = new TableLayoutPanel();
+            this.tableLayoutPowerTest = new TableLayoutPanel();
             this.labelPowerTest_time = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
             this.textBoxPowerTest_time = new ComponentFactory.Krypton.Toolkit.KryptonNumericUpDown();
             this.labelPowerTest_TimeError = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
             this.checkBox_t_continuity = new ComponentFactory.Krypton.Toolkit.KryptonCheckBox();
             this.checkBoxClamp = new ComponentFactory.Krypton.Toolkit.KryptonCheckBox();
-            this.tableLayoutIdelta.SuspendLayout();
+            this.tableLayoutPowerTest.SuspendLayout();
             this.SuspendLayout();
             // 
-            // tableLayoutIdelta
+            // tableLayoutPowerTest
             // 
-            this.tableLayoutIdelta.AutoSize = true;
-            this.tableLayoutIdelta.ColumnCount = 4;
-            this.tableLayoutIdelta.ColumnStyles.Add(new ColumnStyle());
-            this.tableLayoutIdelta.ColumnStyles.Add(new ColumnStyle());
-            this.tableLayoutIdelta.ColumnStyles.Add(new ColumnStyle());
-            this.tableLayoutIdelta.ColumnStyles.Add(new ColumnStyle());
-            this.tableLayoutIdelta.Controls.Add(this.labelPowerTest_time, 0, 0);
-            this.tableLayoutIdelta.Controls.Add(this.textBoxPowerTest_time, 1, 0);
-            this.tableLayoutIdelta.Controls.Add(this.labelPowerTest_TimeError, 3, 0);
-            this.tableLayoutIdelta.Controls.Add(this.checkBox_t_continuity, 2, 0);
-            this.tableLayoutIdelta.Controls.Add(this.checkBoxClamp, 1, 1);
-            this.tableLayoutIdelta.Dock = DockStyle.Fill;
-            this.tableLayoutIdelta.Enabled = false;
-            this.tableLayoutIdelta.Location = new Point(0, 29);
-            this.tableLayoutIdelta.Name = "tableLayoutIdelta";
-            this.tableLayoutIdelta.RowCount = 2;
-            this.tableLayoutIdelta.RowStyles.Add(new RowStyle());
-            this.tableLayoutIdelta.RowStyles.Add(new RowStyle());
-            this.tableLayoutIdelta.Size = new Size(542, 54);
-            this.tableLayoutIdelta.TabIndex = 6;
+            this.tableLayoutPowerTest.AutoSize = true;
+            this.tableLayoutPowerTest.ColumnCount = 4;
+            this.tableLayoutPowerTest.ColumnStyles.Add(new ColumnStyle());
+            this.tableLayoutPowerTest.ColumnStyles.Add(new ColumnStyle());
+            this.tableLayoutPowerTest.ColumnStyles.Add(new ColumnStyle());
+            this.tableLayoutPowerTest.ColumnStyles.Add(new ColumnStyle());
+            this.tableLayoutPowerTest.Controls.Add(this.labelPowerTest_time, 0, 0);
+            this.tableLayoutPowerTest.Controls.Add(this.textBoxPowerTest_time, 1, 0);
+            this.tableLayoutPowerTest.Controls.Add(this.labelPowerTest_TimeError, 3, 0);
+            this.tableLayoutPowerTest.Controls.Add(this.checkBox_t_continuity, 2, 0);
+            this.tableLayoutPowerTest.Controls.Add(this.checkBoxClamp, 1, 1);
+            this.tableLayoutPowerTest.Dock = DockStyle.Fill;
+            this.tableLayoutPowerTest.Enabled = false;
+            this.tableLayoutPowerTest.Location = new Point(0, 29);
+            this.tableLayoutPowerTest.Name = "tableLayoutPowerTest";
+            this.tableLayoutPowerTest.RowCount = 2;
+            this.tableLayoutPowerTest.RowStyles.Add(new RowStyle());
+            this.tableLayoutPowerTest.RowStyles.Add(new RowStyle());
+            this.tableLayoutPowerTest.Size = new Size(542, 54);
+            this.tableLayoutPowerTest.TabIndex = 6;
             // 
             // labelPowerTest_time
             // 
@@ -236,12 +236,12 @@ namespace PATConfigurator.Procedures.configurateTestMetod
             this.AutoScaleDimensions = new SizeF(6F, 13F);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.AutoSize = true;
-            this.Controls.Add(this.tableLayoutIdelta);
+            this.Controls.Add(this.tableLayoutPowerTest);
             this.Name = "controlPowerTestConfigurate";
             this.Size = new Size(542, 83);
-            this.Controls.SetChildIndex(this.tableLayoutIdelta, 0);
-            this.tableLayoutIdelta.ResumeLayout(false);
-            this.tableLayoutIdelta.PerformLayout();
+            this.Controls.SetChildIndex(this.tableLayoutPowerTest, 0);
+            this.tableLayoutPowerTest.ResumeLayout(false);
+            this.tableLayoutPowerTest.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -21,7 +21,7 @@ namespace PATConfigurator.Procedures.configurateTestMetod
         #region Variables
 
         private IContainer components;
-        private TableLayoutPanel tableLayoutIEC;
+        private TableLayoutPanel tableLayoutRCD;
 
         private KryptonLabel labelIdn;
         private KryptonLabel labelWave;
@@ -63,36 +63,36 @@ namespace PATConfigurator.Procedures.configurateTestMetod
         //******************************************************************
         internal override void SetDefault()
         {
-            tableLayoutIEC.BackColor = KryptonManager.CurrentGlobalPalette.GetBackColor1(PaletteBackStyle.ControlClient, PaletteState.Normal);
+            tableLayoutRCD.BackColor = KryptonManager.CurrentGlobalPalette.GetBackColor1(PaletteBackStyle.ControlClient, PaletteState.Normal);
 
-            List<KeyValuePair<RCDCurrent, string>> magsList = new List<KeyValuePair<RCDCurrent, string>>();
+            List<KeyValuePair<RCDCurrent, string>> listaIdn = new List<KeyValuePair<RCDCurrent, string>>();
 
-            magsList.Add(new KeyValuePair<RCDCurrent, string>(RCDCurrent._10mA, "10 mA"));
-            magsList.Add(new KeyValuePair<RCDCurrent, string>(RCDCurrent._15mA, "15 mA"));
-            magsList.Add(new KeyValuePair<RCDCurrent, string>(RCDCurrent._30mA, "30 mA"));
+            listaIdn.Add(new KeyValuePair<RCDCurrent, string>(RCDCurrent._10mA, "10 mA"));
+            listaIdn.Add(new KeyValuePair<RCDCurrent, string>(RCDCurrent._15mA, "15 mA"));
+            listaIdn.Add(new KeyValuePair<RCDCurrent, string>(RCDCurrent._30mA, "30 mA"));
 
-            textBoxIdn.DataSource = new BindingSource(magsList, null);
+            textBoxIdn.DataSource = new BindingSource(listaIdn, null);
             textBoxIdn.DisplayMember = "Value";
             textBoxIdn.ValueMember = "Key";
             textBoxIdn.SelectedIndex = 0;
 
-            List<KeyValuePair<RCDPhase, string>> magsList2 = new List<KeyValuePair<RCDPhase, string>>();
+            List<KeyValuePair<RCDPhase, string>> listaPhase = new List<KeyValuePair<RCDPhase, string>>();
 
-            magsList2.Add(new KeyValuePair<RCDPhase, string>(RCDPhase.Positiv, "+"));
-            magsList2.Add(new KeyValuePair<RCDPhase, string>(RCDPhase.Negativ, "-"));
-            magsList2.Add(new KeyValuePair<RCDPhase, string>(RCDPhase.Off, "+/-"));
+            listaPhase.Add(new KeyValuePair<RCDPhase, string>(RCDPhase.Positiv, "+"));
+            listaPhase.Add(new KeyValuePair<RCDPhase, string>(RCDPhase.Negativ, "-"));
+            listaPhase.Add(new KeyValuePair<RCDPhase, string>(RCDPhase.Off, "+/-"));
 
-            textBox_Phase.DataSource = new BindingSource(magsList2, null);
+            textBox_Phase.DataSource = new BindingSource(listaPhase, null);
             textBox_Phase.DisplayMember = "Value";
             textBox_Phase.ValueMember = "Key";
             textBox_Phase.SelectedIndex = 0;
 
-            List<KeyValuePair<RCDType, string>> magsList3 = new List<KeyValuePair<RCDType, string>>();
+            List<KeyValuePair<RCDType, string>> listaRCDTyp = new List<KeyValuePair<RCDType, string>>();
 
-            magsList3.Add(new KeyValuePair<RCDType, string>(RCDType._Normal, "Normal"));
-            magsList3.Add(new KeyValuePair<RCDType, string>(RCDType._Short, "Short"));
+            listaRCDTyp.Add(new KeyValuePair<RCDType, string>(RCDType._Normal, "Normal"));
+            listaRCDTyp.Add(new KeyValuePair<RCDType, string>(RCDType._Short, "Short"));
 
-            textBox_RCDTyp.DataSource = new BindingSource(magsList3, null);
+            textBox_RCDTyp.DataSource = new BindingSource(listaRCDTyp, null);
             textBox_RCDTyp.DisplayMember = "Value";
             textBox_RCDTyp.ValueMember = "Key";
             textBox_RCDTyp.SelectedIndex = 0;
@@ -200,7 +200,7 @@ namespace PATConfigurator.Procedures.configurateTestMetod
         //******************************************************************
         private void InitializeComponent()
         {
-            tableLayoutIEC = new System.Windows.Forms.TableLayoutPanel();
+            tableLayoutRCD = new System.Windows.Forms.TableLayoutPanel();
             labelIdn = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
             labelWave = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
             labelRCD_Typ = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
@@ -214,50 +214,50 @@ namespace PATConfigurator.Procedures.configurateTestMetod
             checkBoxt2 = new ComponentFactory.Krypton.Toolkit.KryptonCheckBox();
             checkBoxt5 = new ComponentFactory.Krypton.Toolkit.KryptonCheckBox();
             labelTestTypInfo = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
-            tableLayoutIEC.SuspendLayout();
+            tableLayoutRCD.SuspendLayout();
             ((ISupportInitialize)(textBoxIdn)).BeginInit();
             ((ISupportInitialize)(textBox_Phase)).BeginInit();
             ((ISupportInitialize)(textBox_RCDTyp)).BeginInit();
             SuspendLayout();
             // 
-            // tableLayoutIEC
+            // tableLayoutRCD
             // 
-            tableLayoutIEC.AutoSize = true;
-            tableLayoutIEC.ColumnCount = 4;
-            tableLayoutIEC.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
-            tableLayoutIEC.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
-            tableLayoutIEC.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
-            tableLayoutIEC.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
-            tableLayoutIEC.Controls.Add(labelIdn, 0, 0);
-            tableLayoutIEC.Controls.Add(labelWave, 0, 1);
-            tableLayoutIEC.Controls.Add(labelRCD_Typ, 0, 2);
-            tableLayoutIEC.Controls.Add(textBoxIdn, 1, 0);
-            tableLayoutIEC.Controls.Add(textBox_Phase, 1, 1);
-            tableLayoutIEC.Controls.Add(textBox_RCDTyp, 1, 2);
-            tableLayoutIEC.Controls.Add(checkBoxIa, 1, 4);
-            tableLayoutIEC.Controls.Add(labelTestType, 0, 4);
-            tableLayoutIEC.Controls.Add(checkBoxt05, 1, 5);
-            tableLayoutIEC.Controls.Add(checkBoxt1, 1, 6);
-            tableLayoutIEC.Controls.Add(checkBoxt2, 1, 8);
-            tableLayoutIEC.Controls.Add(checkBoxt5, 1, 9);
-            tableLayoutIEC.Controls.Add(labelTestTypInfo, 3, 4);
-            tableLayoutIEC.Dock = System.Windows.Forms.DockStyle.Fill;
-            tableLayoutIEC.Enabled = false;
-            tableLayoutIEC.Location = new System.Drawing.Point(0, 29);
-            tableLayoutIEC.Name = "tableLayoutIEC";
-            tableLayoutIEC.RowCount = 10;
-            tableLayoutIEC.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            tableLayoutIEC.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            tableLayoutIEC.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            tableLayoutIEC.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            tableLayoutIEC.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            tableLayoutIEC.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            tableLayoutIEC.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            tableLayoutIEC.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            tableLayoutIEC.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            tableLayoutIEC.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            tableLayoutIEC.Size = new System.Drawing.Size(532, 211);
-            tableLayoutIEC.TabIndex = 1;
+            tableLayoutRCD.AutoSize = true;
+            tableLayoutRCD.ColumnCount = 4;
+            tableLayoutRCD.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
+            tableLayoutRCD.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
+            tableLayoutRCD.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
+            tableLayoutRCD.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
+            tableLayoutRCD.Controls.Add(labelIdn, 0, 0);
+            tableLayoutRCD.Controls.Add(labelWave, 0, 1);
+            tableLayoutRCD.Controls.Add(labelRCD_Typ, 0, 2);
+            tableLayoutRCD.Controls.Add(textBoxIdn, 1, 0);
+            tableLayoutRCD.Controls.Add(textBox_Phase, 1, 1);
+            tableLayoutRCD.Controls.Add(textBox_RCDTyp, 1, 2);
+            tableLayoutRCD.Controls.Add(checkBoxIa, 1, 4);
+            tableLayoutRCD.Controls.Add(labelTestType, 0, 4);
+            tableLayoutRCD.Controls.Add(checkBoxt05, 1, 5);
+            tableLayoutRCD.Controls.Add(checkBoxt1, 1, 6);
+            tableLayoutRCD.Controls.Add(checkBoxt2, 1, 8);
+            tableLayoutRCD.Controls.Add(checkBoxt5, 1, 9);
+            tableLayoutRCD.Controls.Add(labelTestTypInfo, 3, 4);
+            tableLayoutRCD.Dock = System.Windows.Forms.DockStyle.Fill;
+            tableLayoutRCD.Enabled = false;
+            tableLayoutRCD.Location = new System.Drawing.Point(0, 29);
+            tableLayoutRCD.Name = "tableLayoutRCD";
+            tableLayoutRCD.RowCount = 10;
+            tableLayoutRCD.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            tableLayoutRCD.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            tableLayoutRCD.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            tableLayoutRCD.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            tableLayoutRCD.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            tableLayoutRCD.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            tableLayoutRCD.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            tableLayoutRCD.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            tableLayoutRCD.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            tableLayoutRCD.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            tableLayoutRCD.Size = new System.Drawing.Size(532, 211);
+            tableLayoutRCD.TabIndex = 1;
             // 
             // labelIdn
             // 
@@ -408,12 +408,12 @@ namespace PATConfigurator.Procedures.configurateTestMetod
             AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             AutoSize = true;
-            Controls.Add(tableLayoutIEC);
+            Controls.Add(tableLayoutRCD);
             Name = "controlRCDControls";
             Size = new System.Drawing.Size(532, 240);
-            Controls.SetChildIndex(tableLayoutIEC, 0);
-            tableLayoutIEC.ResumeLayout(false);
-            tableLayoutIEC.PerformLayout();
+            Controls.SetChildIndex(tableLayoutRCD, 0);
+            tableLayoutRCD.ResumeLayout(false);
+            tableLayoutRCD.PerformLayout();
             ((ISupportInitialize)(textBoxIdn)).EndInit();
             ((ISupportInitialize)(textBox_Phase)).EndInit();
             ((ISupportInitialize)(textBox_RCDTyp)).EndInit();
