@@ -19,7 +19,7 @@ internal class ApplicationDataAndAccesInSystem
         FileSecurity od = File.GetAccessControl(plik);
         foreach (FileSystemAccessRule item in od.GetAccessRules(false, true, Type.GetType("System.Security.Principal.NTAccount")))
         {
-            string Account = item.IdentityReference.Value.ToString();
+            string Account = item.IdentityReference.Value;
             od.AddAccessRule(new FileSystemAccessRule(Account, FileSystemRights.FullControl, AccessControlType.Allow));
         }
         File.SetAccessControl(plik, od);
@@ -34,7 +34,7 @@ internal class ApplicationDataAndAccesInSystem
         DirectorySecurity od = Directory.GetAccessControl(directory);
         foreach (FileSystemAccessRule item in od.GetAccessRules(false, true, Type.GetType("System.Security.Principal.NTAccount")))
         {
-            string Account = item.IdentityReference.Value.ToString();
+            string Account = item.IdentityReference.Value;
             od.AddAccessRule(new FileSystemAccessRule(Account, FileSystemRights.FullControl, AccessControlType.Allow));
         }
         Directory.SetAccessControl(directory, od);

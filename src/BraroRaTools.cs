@@ -228,13 +228,9 @@ internal class BraroRaTools
         }
         int bitmapWidth = imgToResize.Width;
         int bitmapHeight = imgToResize.Height;
-        float scale = 0;
-        float scaleWidth = 0;
-        float scaleHeight = 0;
-
-
-        scaleWidth = ((float)size.Width) / (float)bitmapWidth;
-        scaleHeight = ((float)size.Height) / (float)bitmapHeight;
+        float scale;
+        float scaleWidth = (float)size.Width / bitmapWidth;
+        float scaleHeight = (float)size.Height / bitmapHeight;
         if (scaleHeight < scaleWidth)
         {
             scale = scaleHeight;

@@ -37,7 +37,7 @@ internal static class Logger
     {
         WriteError(e.Message);
         if (e.StackTrace != null)
-            LogInfo(e.StackTrace.ToString());
+            LogInfo(e.StackTrace);
     }
 
     public static void LogError(string errorText)

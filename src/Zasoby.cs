@@ -19,9 +19,7 @@ namespace PATConfigurator
             try
             {
                 string str = "PATConfigurator.Lang." + langName + ".xml";
-                Stream manifestResourceStream = null;
-
-                manifestResourceStream = executingAssembly.GetManifestResourceStream(str);
+                Stream manifestResourceStream = executingAssembly.GetManifestResourceStream(str);
 
                 if (manifestResourceStream == null)
                 {
@@ -34,7 +32,6 @@ namespace PATConfigurator
                     XmlDocument document = new XmlDocument();
                     document.Load(manifestResourceStream);
                     manifestResourceStream.Close();
-                    manifestResourceStream = null;
                     return document;
                 }
             }

@@ -137,44 +137,44 @@ public class xmlConfiguration
             {
                 try
                 {
-                    familyName = (string)node.SelectSingleNode("familyName").InnerText.Clone();
+                    familyName = node.SelectSingleNode("familyName").InnerText;
                 }
                 catch
                 {
                     familyName = "AFE815";
                 }
-                interfaceVersion = (string)node.SelectSingleNode("intefaceVersion").InnerText.Clone();
-                pcbVersion = (string)node.SelectSingleNode("PCB").InnerText.Clone();
+                interfaceVersion = node.SelectSingleNode("intefaceVersion").InnerText;
+                pcbVersion = node.SelectSingleNode("PCB").InnerText;
             }
 
             node = root.SelectSingleNode("path");
             if (node != null)
             {
-                MainInterface = (string)node.SelectSingleNode("mainInterface").InnerText.Clone();
-                ClientsList = (string)node.SelectSingleNode("clientsList").InnerText.Clone();
-                UpdateInterface = (string)node.SelectSingleNode("updateInterface").InnerText.Clone();
-                PCConnectionProvider = (string)node.SelectSingleNode("PCConnectionProvider").InnerText.Clone();
-                Watchdog = (string)node.SelectSingleNode("Watchdog").InnerText.Clone();
+                MainInterface = node.SelectSingleNode("mainInterface").InnerText;
+                ClientsList = node.SelectSingleNode("clientsList").InnerText;
+                UpdateInterface = node.SelectSingleNode("updateInterface").InnerText;
+                PCConnectionProvider = node.SelectSingleNode("PCConnectionProvider").InnerText;
+                Watchdog = node.SelectSingleNode("Watchdog").InnerText;
             }
 
             node = root.SelectSingleNode("SerialPort");
             if (node != null)
             {
-                SerialPort_Name = (string)node.SelectSingleNode("PortName").InnerText.Clone();
-                SerialPort_BaudRate = (string)node.SelectSingleNode("BaudRate").InnerText.Clone();
-                SerialPort_Parity = (string)node.SelectSingleNode("Parity").InnerText.Clone();
-                SerialPort_DataBits = (string)node.SelectSingleNode("DataBits").InnerText.Clone();
-                SerialPort_StopBits = (string)node.SelectSingleNode("StopBits").InnerText.Clone();
+                SerialPort_Name = node.SelectSingleNode("PortName").InnerText;
+                SerialPort_BaudRate = node.SelectSingleNode("BaudRate").InnerText;
+                SerialPort_Parity = node.SelectSingleNode("Parity").InnerText;
+                SerialPort_DataBits = node.SelectSingleNode("DataBits").InnerText;
+                SerialPort_StopBits = node.SelectSingleNode("StopBits").InnerText;
             }
 
             node = root.SelectSingleNode("mainInterface");
             if (node != null)
             {
-                autoProcedureFile = (string)node.SelectSingleNode("autoProcedureFile").InnerText.Clone();
-                autoProcedureCustomFile = (string)node.SelectSingleNode("autoProcedureCustomFile").InnerText.Clone();
-                settingsFilePath = (string)node.SelectSingleNode("settingsFilePath").InnerText.Clone();
-                meterConfigurationFile = (string)node.SelectSingleNode("meterConfigurationFile").InnerText.Clone();
-                usersFilePath = (string)node.SelectSingleNode("usersFilePath").InnerText.Clone();
+                autoProcedureFile = node.SelectSingleNode("autoProcedureFile").InnerText;
+                autoProcedureCustomFile = node.SelectSingleNode("autoProcedureCustomFile").InnerText;
+                settingsFilePath = node.SelectSingleNode("settingsFilePath").InnerText;
+                meterConfigurationFile = node.SelectSingleNode("meterConfigurationFile").InnerText;
+                usersFilePath = node.SelectSingleNode("usersFilePath").InnerText;
             }
         }
         catch (Exception)

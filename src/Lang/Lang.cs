@@ -104,28 +104,28 @@ internal class Lang
 				for (int i = 0; i < ((KryptonNavigator)kontrolka).Pages.Count; i++)
 				{
 					KryptonPage krp = ((KryptonNavigator)kontrolka).Pages[i];
-					tekst = this.langfile.ReadStringExactValue(nazwaFormy, ((Control)krp).Name, "Text", null);
+					tekst = this.langfile.ReadStringExactValue(nazwaFormy, krp.Name, "Text", null);
 					if (tekst != null)
 					{
-						((Control)krp).Text = tekst;
+						krp.Text = tekst;
 					}
-					tekst = this.langfile.ReadStringExactValue(nazwaFormy, ((Control)krp).Name, "TextDescription", null);
+					tekst = this.langfile.ReadStringExactValue(nazwaFormy, krp.Name, "TextDescription", null);
 					if (tekst != null)
 					{
 						krp.TextDescription = tekst;
 					}
-					tekst = this.langfile.ReadStringExactValue(nazwaFormy, ((Control)krp).Name, "TextTitle", null);
+					tekst = this.langfile.ReadStringExactValue(nazwaFormy, krp.Name, "TextTitle", null);
 					if (tekst != null)
 					{
 						krp.TextTitle = tekst;
 					}
-					tekst = this.langfile.ReadStringExactValue(nazwaFormy, ((Control)krp).Name, "ToolTipBody", null);
+					tekst = this.langfile.ReadStringExactValue(nazwaFormy, krp.Name, "ToolTipBody", null);
 					if (tekst != null)
 					{
 						krp.ToolTipTitle = krp.TextTitle;
 						krp.ToolTipBody = tekst;
 					}
-					this.WczytajAutoDlaKontenera(((Control)krp).Controls, false, nazwaFormy);
+					this.WczytajAutoDlaKontenera(krp.Controls, false, nazwaFormy);
 				}
 
 				continue;
@@ -519,7 +519,7 @@ internal class Lang
 									var btn = item as KryptonRibbonGroupNumericUpDown;
 									foreach (ButtonSpecAny buttonSpecAny in btn.ButtonSpecs)
 									{
-										if ((object)buttonSpecAny.Tag != null)
+										if (buttonSpecAny.Tag != null)
 										{
 											tag = buttonSpecAny.Tag.ToString();
 											buttonSpecAny.Text = this.langfile.ReadStringExactValue(sekcja, tag, "value", "");

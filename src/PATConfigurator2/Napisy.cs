@@ -985,7 +985,7 @@ namespace PATConfigurator2
             {
                 section = section.Trim();
                 XmlNode root = doc.DocumentElement.SelectSingleNode('/' + rootName);
-                string[] aa = section.Split(Convert.ToChar("/"));
+                string[] aa = section.Split('/');
                 foreach (string s in aa)
                 {
                     if (root.SelectSingleNode(s) != null)
@@ -1012,7 +1012,7 @@ namespace PATConfigurator2
         internal void WriteExString(string section, string name, string valueName, string value)
         {
             XmlNode root = doc.DocumentElement.SelectSingleNode('/' + rootName);
-            string[] aa = section.Split(Convert.ToChar("/"));
+            string[] aa = section.Split('/');
             foreach (string s in aa)
             {
                 if (root.SelectSingleNode(s) != null)
@@ -1104,24 +1104,24 @@ namespace PATConfigurator2
             XmlNode z = null;
             XmlNode root = null;
 
-            section = section.Trim(Convert.ToChar("/"));
-            string[] secs = section.Split(Convert.ToChar("/"));
-            if (secs[0].ToString() == null || secs[0].ToString() == "")
+            section = section.Trim('/');
+            string[] secs = section.Split('/');
+            if (secs[0] == null || secs[0] == "")
                 return -2;
 
             root = doc.SelectSingleNode(rootSection);
             try
-            { z = root.SelectSingleNode(rootSection + "/" + secs[0].ToString()); }
+            { z = root.SelectSingleNode(rootSection + "/" + secs[0]); }
             catch (System.Exception e)
             {
-                Logger.LogError("CreateXMLSection failed: SelectSingleNode(/" + rootName + "/" + secs[0].ToString() + "\n" + e.ToString());
+                Logger.LogError("CreateXMLSection failed: SelectSingleNode(/" + rootName + "/" + secs[0] + "\n" + e.ToString());
                 return -1;
             }
             if (z == null)
-                z = root.AppendChild(doc.CreateElement(secs[0].ToString()));
+                z = root.AppendChild(doc.CreateElement(secs[0]));
             if (secs.Length > 1)
             {
-                string newRootSection = rootSection + "/" + secs[0].ToString();
+                string newRootSection = rootSection + "/" + secs[0];
                 string newSection = section.Substring(secs[0].Length + 1);
                 CreateXMLSection(newRootSection, newSection); // rekurencja
             }

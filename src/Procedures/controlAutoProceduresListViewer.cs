@@ -186,8 +186,7 @@ namespace PATConfigurator.Procedures
         }
         private void DeletePage(controlProcedureBuilder page)
         {
-            string _path = "";
-            _path = page.CurrentElement.FileInformation.Path;
+            string _path = page.CurrentElement.FileInformation.Path;
             FilesStructure _deleteFile = page.CurrentElement;
             _deleteFile.Delete = true;
             if (this.proceduresToDelete == null) this.proceduresToDelete = new List<FilesStructure>();

@@ -387,7 +387,7 @@ namespace PAT815.ApplicationData
             string v = Get(key);
             try
             {
-                if (!(v != null))
+                if (v == null)
                     return defaultValue;
                 return int.Parse(v);
             }
@@ -401,7 +401,7 @@ namespace PAT815.ApplicationData
             string v = Get(key);
             try
             {
-                if (!(v != null))
+                if (v == null)
                     return defaultValue;
                 return v != "0";
             }

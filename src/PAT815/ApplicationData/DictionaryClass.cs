@@ -65,7 +65,7 @@ namespace PAT815.ApplicationData {
             }
             else if (DictionaryClass.filePath == null)
             {
-                DictionaryClass.filePath = frameworkWinCE_Extends.GetApplicationPath() + "DATA\\dictionary.db";
+                DictionaryClass.filePath = frameworkWinCE_Extends.GetApplicationPath() + "DATA\\" + filename;
             }
 
             string str = "Data Source=" + DictionaryClass.filePath + ";Version=3;PRAGMA count_changes=OFF;PRAGMA temp_store=MEMORY;PRAGMA synchronous = ON;PRAGMA journal_mode = MEMORY;PRAGMA encoding = \"UTF-8\";PRAGMA locking_mode = EXCLUSIVE;";
@@ -115,8 +115,7 @@ namespace PAT815.ApplicationData {
 
         private bool UpdateIfNeed()
         {
-            bool result = true;
-            return result;
+            return true;
         }//UpdateIfNeed
 
         #region transaction

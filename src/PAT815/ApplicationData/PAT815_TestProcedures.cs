@@ -425,9 +425,7 @@ namespace PAT815.ApplicationData
                 }
 
             }
-            Procedure[] rtn = result.ToArray();
-            result.Clear(); result = null;
-            return rtn;
+            return result.ToArray();
         }
 
         internal Procedure Procedure_GetDetail(long ID)
@@ -491,11 +489,7 @@ namespace PAT815.ApplicationData
                     {
                         TestParameter newSetting = new TestParameter();
                         newSetting.typ = (PATDataLink.CommunicationHandlers.CommunicationHandler.MeasurementType)Enum.Parse(typeof(PATDataLink.CommunicationHandlers.CommunicationHandler.MeasurementType), dr.GetString(2), true);
-                        object set = dr.GetString(3);
-                        if (set is string)
-                        {
-                            newSetting.setting = ApplicationSettingClass.DeserializeDefaultSetting((string)set, ApplicationSettingClass.CreateSpecyficSetting(newSetting.typ));
-                        }
+                        newSetting.setting = ApplicationSettingClass.DeserializeDefaultSetting(dr.GetString(3), ApplicationSettingClass.CreateSpecyficSetting(newSetting.typ));
                         rtn.configuration.Add(newSetting);
                     }
 
