@@ -650,7 +650,7 @@ namespace PAT815.ApplicationData
             /// <summary>
             /// Prąd graniczny
             /// </summary>
-            public decimal limitI = (decimal)0.001;
+            public decimal limitI = 0.001m;
             /// <summary>
             /// Czas testu
             /// </summary>
@@ -785,7 +785,7 @@ namespace PAT815.ApplicationData
             /// <summary>
             /// Prąd graniczny
             /// </summary>
-            public decimal Limit = (decimal)0.001;
+            public decimal Limit = 0.001m;
             /// <summary>
             /// Flaga informująca o wykorzystaniu klipsa
             /// </summary>
@@ -837,7 +837,7 @@ namespace PAT815.ApplicationData
             /// <summary>
             /// Prąd graniczny
             /// </summary>
-            public float Limit = (float)0.001;
+            public float Limit = 0.001f;
 
             internal override string ToString()
             {
@@ -875,7 +875,7 @@ namespace PAT815.ApplicationData
             /// <summary>
             /// Prąd graniczny
             /// </summary>
-            public float Limit = (float)0.001;
+            public float Limit = 0.001f;
             /// <summary>
             /// Flaga zmiany polaryzacji w przypadku testu
             /// </summary>
@@ -965,7 +965,7 @@ namespace PAT815.ApplicationData
             public int fuseTyp;
 
             /// <summary>
-            /// Flaga wykrztania klnamry dla pomjaru czasu rozłączeniua 
+            /// Flaga wykorzystania klamry dla pomiaru czasu rozłączenia 
             /// </summary>
             public Boolean Ia = true;
             /// <summary>
@@ -1095,7 +1095,7 @@ namespace PAT815.ApplicationData
             /// <summary>
             /// Prąd graniczny testu
             /// </summary>
-            public decimal limitI = (decimal)0.001;
+            public decimal limitI = 0.001m;
             /// <summary>
             /// Czas pomiaru
             /// </summary>

@@ -90,7 +90,7 @@ namespace PATConfigurator.Procedures.configurateTestMetod
             this.textBoxHV_Limit.Text = (values2.limitI * 1000).ToString();
         }
 
-        private void textBoxPowerTest_time_ValueChanged(object sender, EventArgs e)
+        private void textBoxHV_ValueChanged(object sender, EventArgs e)
         {
             ValidateConfiguration();
         }

@@ -35,7 +35,7 @@ namespace PATConfigurator.Procedures.configurateTestMetod
         {
             tableLayoutIPE.BackColor = KryptonManager.CurrentGlobalPalette.GetBackColor1(PaletteBackStyle.ControlAlternate, PaletteState.Normal);
             textBoxIPE_time.Value = 5;
-            textBoxIPE_Limit.Text = ((float)0.1).ToString();
+            textBoxIPE_Limit.Text = 0.1f.ToString();
 
             checkBoxEnable.Checked = false;
             checkBoxPolarity.Checked = true;
@@ -53,7 +53,7 @@ namespace PATConfigurator.Procedures.configurateTestMetod
                     setting.time = -1;
                 else
                     setting.time = int.Parse(textBoxIPE_time.Text);
-                setting.Limit = Math.Round(decimal.Parse(textBoxIPE_Limit.Text), 2) * (decimal)0.001;
+                setting.Limit = Math.Round(decimal.Parse(textBoxIPE_Limit.Text), 2) * 0.001m;
                 setting.clamp = checkBoxClamp.Checked;
                 setting.changePolarity = checkBoxPolarity.Checked;
                 meteringParameter.setting = setting;
@@ -82,7 +82,7 @@ namespace PATConfigurator.Procedures.configurateTestMetod
                 textBoxIPE_time.Value = Convert.ToInt32(setting.time);
             }
 
-            textBoxIPE_Limit.Text = (setting.Limit * (decimal)1000).ToString("0.00");
+            textBoxIPE_Limit.Text = (setting.Limit * 1000m).ToString("0.00");
             checkBoxClamp.Checked = setting.clamp;
             checkBoxPolarity.Checked = setting.changePolarity;
         }
@@ -130,7 +130,7 @@ namespace PATConfigurator.Procedures.configurateTestMetod
                 return false;
             }
             else
-                if (vol < (float)0.01 || vol > (float)9.9)
+                if (vol < 0.01f || vol > 9.9f)
                 {
                     labelIPE_LimitError.Text = "Limit = 0.01[mA]...9.9[mA] !!!";
                     labelIPE_LimitError.Visible = true;

@@ -43,7 +43,7 @@ namespace PATConfigurator.Procedures.configurateTestMetod
                 else
                     setting.time = int.Parse(textBoxIdelta_time.Text);
 
-                setting.limitI = Math.Round(decimal.Parse(textBoxIdelta_Limit.Text), 2) * (decimal)0.001;
+                setting.limitI = Math.Round(decimal.Parse(textBoxIdelta_Limit.Text), 2) * 0.001m;
 
                 setting.clamp = checkBox_Clamp.Checked;
                 setting.changePolarity = checkBoxPolarity.Checked;

@@ -54,7 +54,7 @@ namespace PATConfigurator.Procedures.configurateTestMetod
                     configuration.time = int.Parse(textBoxIt_time.Text);
                 }
 
-                configuration.Limit = (float)Convert.ToSingle(Math.Round(float.Parse(textBoxIt_Limit.Text), 2)*0.001);
+                configuration.Limit = Convert.ToSingle(Math.Round(float.Parse(textBoxIt_Limit.Text), 2)*0.001);
                 configuration.changePolarity = checkBoxPolarity.Checked;
               
                 
@@ -89,7 +89,7 @@ namespace PATConfigurator.Procedures.configurateTestMetod
         }
 
 
-        private void textBoxIdelta_time_ValueChanged(object sender, EventArgs e)
+        private void textBoxIt_time_ValueChanged(object sender, EventArgs e)
         {
             this.ValidateConfiguration();
         }
@@ -115,7 +115,7 @@ namespace PATConfigurator.Procedures.configurateTestMetod
             return false;
         }
 
-        private void textBoxIdelta_Limit_TextChanged(object sender, EventArgs e)
+        private void textBoxIt_Limit_TextChanged(object sender, EventArgs e)
         {
             this.ValidateConfiguration();
         }
@@ -229,7 +229,7 @@ namespace PATConfigurator.Procedures.configurateTestMetod
             0,
             0,
             0});
-            this.textBoxIt_time.ValueChanged += new EventHandler(this.textBoxIdelta_time_ValueChanged);
+            this.textBoxIt_time.ValueChanged += new EventHandler(this.textBoxIt_time_ValueChanged);
             // 
             // labelIt_Limit
             // 
@@ -248,7 +248,7 @@ namespace PATConfigurator.Procedures.configurateTestMetod
             this.textBoxIt_Limit.Name = "textBoxIt_Limit";
             this.textBoxIt_Limit.Size = new Size(113, 20);
             this.textBoxIt_Limit.TabIndex = 7;
-            this.textBoxIt_Limit.TextChanged += new EventHandler(this.textBoxIdelta_Limit_TextChanged);
+            this.textBoxIt_Limit.TextChanged += new EventHandler(this.textBoxIt_Limit_TextChanged);
             // 
             // labelIt_TimeError
             // 

@@ -272,7 +272,7 @@ namespace PATConfigurator.Procedures.configurateTestMetod
         }
 
         /// <summary>
-        /// Ustawienie domyœlnych wartoœci wszystkich pól psu w obiekcie. 
+        /// Ustawienie domyślnych wartości wszystkich pól psu w obiekcie. 
         /// </summary>
         internal override void SetDefault()
         {
@@ -309,9 +309,9 @@ namespace PATConfigurator.Procedures.configurateTestMetod
         }
 
         /// <summary>
-        ///  Pobieranie wartoœci parametrów testu. 
+        ///  Pobieranie wartości parametrów testu. 
         /// </summary>
-        /// <returns>W przypadku gdy nie wszystkie parametry wype³nione lub wprowadzone dane s¹ niepoprawne zwraca null.</returns>
+        /// <returns>W przypadku gdy nie wszystkie parametry wypełnione lub wprowadzone dane są niepoprawne zwraca null.</returns>
         internal override PAT815_TestProcedures.TestParameter GetConfiguration()
         {
             if (checkBoxEnable.Checked)

@@ -43,10 +43,10 @@ namespace PATConfigurator.Procedures.configurateTestMetod
             textBoxRPE_I.SelectedIndex = 0;
 
             //Ustawienie Czas
-            textBoxRPE_time.Value = (decimal)10.0;
-            textBoxRPE_time.Maximum = (decimal)60.0;
+            textBoxRPE_time.Value = 10m;
+            textBoxRPE_time.Maximum = 60m;
             //Ustawienie Limit
-            textBoxRPE_Limit.Text = ((float)0.1).ToString();
+            textBoxRPE_Limit.Text = 0.1f.ToString();
         }
 
 
@@ -202,7 +202,7 @@ namespace PATConfigurator.Procedures.configurateTestMetod
             if (float.TryParse(textBoxRPE_Limit.Text, out limit))
             {
                 //Kontrolka RPE_Limit nie jest poza zakresem
-                if (((limit < (float)0.01) || (limit > (float)1.99)))
+                if (((limit < 0.01f) || (limit > 1.99f)))
                 {
                     labelRPE_LimitError.Text = "Limit = 0.01[Ω]...1.99[Ω] !!!"; labelRPE_LimitError.Visible = true; return false;
                 }
