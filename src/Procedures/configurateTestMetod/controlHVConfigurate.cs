@@ -74,7 +74,7 @@ namespace PATConfigurator.Procedures.configurateTestMetod
 
             if (this.checkBoxEnable.Checked)
             {
-                result = validHVTestTime() && valiedHVLimit();
+                result = validHVTestTime() && validHVLimit();
             }
             return result;
         }
@@ -121,7 +121,7 @@ namespace PATConfigurator.Procedures.configurateTestMetod
             }
         }
 
-        private bool valiedHVLimit()
+        private bool validHVLimit()
         {
             if (float.TryParse(textBoxHV_Limit.Text, out float value))
             {

@@ -20,7 +20,7 @@ namespace PATConfigurator.Procedures.configurateTestMetod
         private KryptonTextBox textBoxIPE_Limit;
         private KryptonLabel labelIPE_TimeError;
         private KryptonLabel labelIPE_LimitError;
-        private int timeMAx = 180;
+        private int timeMax = 180;
         private KryptonCheckBox checkBoxClamp;
         private KryptonCheckBox checkBox_t_continuity;
         private KryptonCheckBox checkBoxPolarity;
@@ -94,17 +94,17 @@ namespace PATConfigurator.Procedures.configurateTestMetod
 
         private bool validIPETime()
         {
-            int vol;
-            if (!int.TryParse(textBoxIPE_time.Text, out vol))
+            int value;
+            if (!int.TryParse(textBoxIPE_time.Text, out value))
             {
                 labelIPE_TimeError.Text = "t = ???[s]";
                 labelIPE_TimeError.Visible = true;
                 return false;
             }
             else
-                if (vol < 1 || vol > timeMAx)
+                if (value < 1 || value > timeMax)
                 {
-                    labelIPE_TimeError.Text = "t = 1[s]..." + timeMAx.ToString() + "[s]!!!";
+                    labelIPE_TimeError.Text = "t = 1[s]..." + timeMax.ToString() + "[s]!!!";
                     labelIPE_TimeError.Visible = true;
                     return false;
                 }
@@ -122,15 +122,15 @@ namespace PATConfigurator.Procedures.configurateTestMetod
 
         private bool validIPELimit()
         {
-            float vol;
-            if (!float.TryParse(textBoxIPE_Limit.Text, out vol))
+            float value;
+            if (!float.TryParse(textBoxIPE_Limit.Text, out value))
             {
                 labelIPE_LimitError.Text = "Is not value!";
                 labelIPE_LimitError.Visible = true;
                 return false;
             }
             else
-                if (vol < 0.01f || vol > 9.9f)
+                if (value < 0.01f || value > 9.9f)
                 {
                     labelIPE_LimitError.Text = "Limit = 0.01[mA]...9.9[mA] !!!";
                     labelIPE_LimitError.Visible = true;

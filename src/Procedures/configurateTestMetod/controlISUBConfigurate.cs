@@ -25,7 +25,7 @@ namespace PATConfigurator.Procedures.configurateTestMetod
             this.tableLayoutISUB.BackColor = KryptonManager.CurrentGlobalPalette.GetBackColor1(PaletteBackStyle.WindowDocker, PaletteState.Normal);
             textBoxISUB_time.Value = 5;
             checkIsubContinuityTime.Checked = false;
-            textBoxISUB_Limit.Text = Convert.ToSingle(0.1).ToString();
+            textBoxISUB_Limit.Text = 0.1f.ToString();
         }
         internal override TestParameter GetConfiguration()
         {
@@ -40,7 +40,7 @@ namespace PATConfigurator.Procedures.configurateTestMetod
                 }
                 else
                 {
-                    ustawieniaIsub.time = Convert.ToSingle(int.Parse(textBoxISUB_time.Text));
+                    ustawieniaIsub.time = int.Parse(textBoxISUB_time.Text);
                 }
                 ustawieniaIsub.Limit = Convert.ToSingle(Math.Round(float.Parse(this.textBoxISUB_Limit.Text), 2) * 0.001);
                 test.setting = ustawieniaIsub;

@@ -52,8 +52,8 @@ namespace PATConfigurator.Procedures.configurateTestMetod
                 if (labelRISO_time_continuity.Checked)
                     setting.time = -1.0F;
                 else
-                    setting.time = Convert.ToSingle(Int32.Parse(textBoxRISO_time.Text));
-                setting.limit = (Convert.ToSingle((Math.Round(float.Parse(textBoxRISO_Limit.Text), 2) * Math.Pow(10, 6))));
+                    setting.time = Int32.Parse(textBoxRISO_time.Text);
+                setting.limit = Convert.ToSingle(Math.Round(float.Parse(textBoxRISO_Limit.Text), 2) * Math.Pow(10, 6));
                 if (radioModeSocketProbe.Checked)
                     setting.mode = 4;
                 else if (radioModeProbeProbe.Checked)
