@@ -87,7 +87,6 @@ namespace PAT815.ApplicationData {
             {
                 //połączenie bez hasła:
                 connection = new SQLiteConnection(BuildConnectionString(false));
-                File.Exists(DictionaryClass.filePath);
                 if (!Directory.Exists(Path.GetDirectoryName(DictionaryClass.filePath)))
                 {
                     Directory.CreateDirectory(Path.GetDirectoryName(DictionaryClass.filePath));
