@@ -61,10 +61,16 @@ namespace PATConfigurator.Tests
                 Assert.True(forMeter.Open());
                 Assert.True(forMeter.Procedure_GetDetailWithCode("P1").MultiBoxMode);
                 forMeter.Dispose();
+                Execute(file, "INSERT INTO TestSetting (PRO_ID, TES_Name, TES_Setting) VALUES (" + id + ", 'NoSuchTest', '')");
+                forMeter = new PAT815_TestProcedures(file, true, PAT8XX.PAT815);
+                Assert.True(forMeter.Open());
+                Assert.Null(forMeter.Procedure_GetDetailWithCode("P1"));
+                forMeter.Dispose();
 
                 db.DeleteProcedure(detail);
                 Assert.Empty(db.Procedure_GetList(null));
                 db.Dispose();
+                Assert.Equal(0, OpenHandles(file));
             }
         }
 
@@ -95,6 +101,20 @@ namespace PATConfigurator.Tests
                 return length > 0 && Encoding.UTF8.GetString(buffer, 0, length) == file;
             });
         }
+
+        /// <summary>Runs SQL on the file from a connection of its own, closed again before the code under test opens it.</summary>
+        static void Execute(string file, string sql)
+        {
+            using (var c = new SQLiteConnection("Data Source=" + file))
+            using (var command = new SQLiteCommand(sql, c))
+            {
+                c.Open();
+                command.ExecuteNonQuery();
+            }
+            SQLiteConnection.ClearAllPools();
+        }
+
+        const string RefuseInserts = "CREATE TRIGGER refuse BEFORE INSERT ON Settings BEGIN SELECT RAISE(ABORT, 'refused'); END;";
 
         [Fact]
         public void ProcedureFile_OpenUpgradesVersion1AndRefusesMissingFile()
@@ -144,7 +164,27 @@ namespace PATConfigurator.Tests
                 Assert.Equal("admin", again.Get(settingKey.main_userLogin, ""));
                 Assert.Equal("fallback", again.Get(settingKey.WebSerwis_Adres, "fallback"));
                 again.Dispose();
+
+                Execute(file, RefuseInserts);
+                var refused = new ApplicationSettingClass { customPathToSettingFile = file };
+                Assert.True(refused.Open());
+                refused.Set(settingKey.main_userLogin, "guest");
+                Assert.False(refused.SaveBuffer());
+                refused.Dispose();
+                var kept = new ApplicationSettingClass { customPathToSettingFile = file };
+                Assert.True(kept.Open());
+                Assert.Equal("admin", kept.Get(settingKey.main_userLogin, ""));
+                kept.Dispose();
             }
+        }
+
+        [Fact]
+        public void StoredTestSetting_UnreadableLimitFallsBackToTheFieldDefault()
+        {
+            var hv = (defaultSettinTestParameterHV)DeserializeDefaultSetting("limitI\u0002abc\u0001", CreateSpecyficSetting(CommunicationHandler.MeasurementType.HV));
+            Assert.Equal(new defaultSettinTestParameterHV().limitI, hv.limitI);
+            var clamp = (defaultSettinTestParameterIClamp)DeserializeDefaultSetting("limit\u0002abc\u0001", CreateSpecyficSetting(CommunicationHandler.MeasurementType.IClamp));
+            Assert.Equal(new defaultSettinTestParameterIClamp().limit, clamp.limit);
         }
 
         [Fact]
@@ -164,6 +204,14 @@ namespace PATConfigurator.Tests
                 Assert.True(again.Open());
                 Assert.Equal("Room", again.Get(MeterSettingClass.settingKey.editDeviceControl_descriptionName, ""));
                 Assert.True(again.Get(MeterSettingClass.settingKey.editDeviceControl_description1Hide, false));
+
+                Execute(file, RefuseInserts);
+                again.Set(MeterSettingClass.settingKey.editDeviceControl_descriptionName, "Hall");
+                Assert.False(again.SaveBuffer());
+                Assert.Equal(0, OpenHandles(file));
+                var kept = new MeterSettingClass(file);
+                Assert.True(kept.Open());
+                Assert.Equal("Room", kept.Get(MeterSettingClass.settingKey.editDeviceControl_descriptionName, ""));
                 again.ClearBuffer();
                 again.SaveBuffer();
                 Assert.False(File.Exists(file));
@@ -194,6 +242,7 @@ namespace PATConfigurator.Tests
                 Assert.Equal(new[] { "Polska" }, dict.LoadDictionary(type, "PL").Rows.Cast<DataRow>().Select(r => r["DIC_Value"].ToString()).ToArray());
                 Assert.False(dict.AddToDictionary(type, "DE", "no table"));
                 dict.Dispose();
+                Assert.Equal(0, OpenHandles(dir.File("dictionary.db")));
             }
         }
     }

@@ -101,7 +101,7 @@ namespace PATConfigurator.MeterSetting
             if (!string.IsNullOrEmpty(editDeviceControl_description3Name_Value.Text.Trim()) && editDeviceControl_description3Name.Checked)
                 settingObiect.Set(MeterSettingClass.settingKey.editDeviceControl_description3Name, editDeviceControl_description3Name_Value.Text.Trim());
 
-            settingObiect.SaveBuffer();
+            bool saved = settingObiect.SaveBuffer();
             //set result filestructure
             if (settingObiect.FileConfigurationExists)
             {
@@ -111,7 +111,7 @@ namespace PATConfigurator.MeterSetting
                 _currentElement.FileInformation.Path = settingObiect.FileName;
                 _currentElement.FileInformation.Type = FileParameters.FileType.DMD;
                 _currentElement.FileInformation.Description = null;
-                _currentElement.Overwrite = true;
+                _currentElement.Overwrite = saved;
                 _currentElement.StructureType = DaslFetcher.Structures.Base.MemoryStructure.MemoryType.OTHERS;
             }
             else

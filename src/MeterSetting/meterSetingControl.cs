@@ -83,8 +83,7 @@ namespace PATConfigurator.MeterSetting
                     if (row.Cells[1].Value != null)
                         _settings.Set((ApplicationSettingClass.settingKey)row.Cells[0].Value, row.Cells[1].Value.ToString());
                 }
-                _settings.SaveBuffer();
-                _settingsElement.Overwrite = true;
+                _settingsElement.Overwrite = _settings.SaveBuffer();
                 return _settingsElement;
             }
         }

@@ -132,6 +132,7 @@ namespace PAT815.ApplicationData
                 }
                 catch (Exception)
                 {
+                    connection.Dispose();
                     connection = new SQLiteConnection(BuildConnectionString(true));
                     connection.Open();
                     connection.ChangePassword(String.Empty);
@@ -205,10 +206,11 @@ namespace PAT815.ApplicationData
         /// <summary>
         /// Metoda zapisuje bufor do bazy danych
         /// </summary>
-        public void SaveBuffer()
+        /// <returns>False gdy zapis się nie powiódł i zmiany wycofano</returns>
+        public bool SaveBuffer()
         {
             if (bufferList == null)
-                return;
+                return true;
             BeginTransaction();
             try
             {
@@ -228,13 +230,15 @@ namespace PAT815.ApplicationData
                     cmd.Dispose();
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                Logger.WriteError("ApplicationSettingClass.SaveBuffer:" + ex.Message);
                 RollBackTransaction();
-                return;
+                return false;
 
             }
             CommitTransaction();
+            return true;
         }
 
         bool CreateStructure()
@@ -249,6 +253,7 @@ namespace PAT815.ApplicationData
                 cmd.ExecuteNonQuery();
                 cmd.CommandText = "INSERT INTO `"+tableSettings+"` (`SET_Key`,`SET_Value`) VALUES ('ApplicationVersion','" + System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString() + "')";
                 cmd.ExecuteNonQuery();
+                cmd.Dispose();
                 return true;
             }
             catch (Exception ex)
@@ -278,16 +283,18 @@ namespace PAT815.ApplicationData
                 SQLiteCommand cmd = new SQLiteCommand("SELECT sql FROM sqlite_master WHERE type = 'table' AND name = @Table");
                 cmd.Parameters.Add("@Table", System.Data.DbType.String, table.Length).Value = table;
                 cmd.Connection = connection;
-                SQLiteDataReader r = cmd.ExecuteReader();
-
-                if (r.Read())
+                using (cmd)
+                using (SQLiteDataReader r = cmd.ExecuteReader())
                 {
-                    bool colExists = (r.GetString(0).IndexOf(column) > -1);
+                    if (r.Read())
+                    {
+                        bool colExists = (r.GetString(0).IndexOf(column) > -1);
+                        r.Close();
+                        return colExists;
+                    }
                     r.Close();
-                    return colExists;
+                    return false;
                 }
-                r.Close();
-                return false;
             }
         }
 
@@ -1118,7 +1125,7 @@ namespace PAT815.ApplicationData
                     if (keyAndValue[0] == "U")
                         U = Pomocnicze.tryParse.toInt(keyAndValue[1], 1);
                     if (keyAndValue[0] == "limitI")
-                        limitI = Pomocnicze.tryParse.toDecimal(keyAndValue[1], new decimal(0.1f));
+                        limitI = Pomocnicze.tryParse.toDecimal(keyAndValue[1], new decimal(0.001f));
                     if (keyAndValue[0] == "time")
                         time = Pomocnicze.tryParse.toFloat(keyAndValue[1], 5.0f);
                 }
@@ -1165,7 +1172,7 @@ namespace PAT815.ApplicationData
                     if (keyAndValue[0] == "range")
                         range = (IClampRange)Pomocnicze.tryParse.toInt(keyAndValue[1], 0);
                     if (keyAndValue[0] == "limit")
-                        limit = Pomocnicze.tryParse.toFloat(keyAndValue[1], 0.1f);
+                        limit = Pomocnicze.tryParse.toFloat(keyAndValue[1], 0.001f);
 
 
                 }

@@ -98,6 +98,7 @@ namespace PAT815.ApplicationData {
                 catch (Exception)
                 {
                     //próba otwarcia na połączenie hasłem:
+                    connection.Dispose();
                     connection = new SQLiteConnection(BuildConnectionString(true));
                     connection.Open();
                     connection.ChangePassword(string.Empty);
@@ -182,6 +183,7 @@ namespace PAT815.ApplicationData {
                 command.Parameters.Add("@name", DbType.String).Value = tableName;
                 command.Connection = connection;
                 Object result = command.ExecuteScalar();
+                command.Dispose();
                 return result != null && !(result is DBNull);
             }
             catch (Exception e)
@@ -208,6 +210,7 @@ namespace PAT815.ApplicationData {
                 command.CommandText = "CREATE TABLE IF NOT EXISTS `" + EscapeName(tableName) + "` (`DICk_1_ID` INTEGER UNIQUE PRIMARY KEY,`DIC_Range` INTEGER,`DIC_Value` VARCHAR(255))";
                 command.Connection = connection;
                 command.ExecuteNonQuery();
+                command.Dispose();
                 return CheckTableExists(tableName);
             }
             catch (Exception e)
@@ -231,6 +234,8 @@ namespace PAT815.ApplicationData {
                 }
                 SQLiteDataAdapter adapter = new SQLiteDataAdapter(new SQLiteCommand() { CommandText = "SELECT * FROM `" + EscapeName(tableName) + "`", Connection = connection });
                 adapter.Fill(dataTable);
+                adapter.SelectCommand.Dispose();
+                adapter.Dispose();
             }
             catch (Exception e)
             {
@@ -250,6 +255,7 @@ namespace PAT815.ApplicationData {
                 command.Parameters.Add("@DIC_Range", DbType.Int32).Value = 0;
                 command.Parameters.Add("@DIC_Value", DbType.String, value.Length).Value = value;
                 command.ExecuteNonQuery();
+                command.Dispose();
                 return true;
             }
             catch (Exception e)
@@ -268,6 +274,7 @@ namespace PAT815.ApplicationData {
                 command.CommandText = "UPDATE `DIC_" + typ.ToString() + "_" + EscapeName(lang) + "`  SET `DIC_Value` = @DIC_Value WHERE `DICk_1_ID`=" + ID.ToString();
                 command.Parameters.Add("@DIC_Value", DbType.String, value.Length).Value = value;
                 command.ExecuteNonQuery();
+                command.Dispose();
                 return true;
             }
             catch (Exception e)
@@ -285,6 +292,7 @@ namespace PAT815.ApplicationData {
                 command.Connection = connection;
                 command.CommandText = "DELETE FROM `DIC_" + typ.ToString() + "_" + EscapeName(lang) + "` WHERE `DICk_1_ID`=" + ID.ToString();
                 command.ExecuteNonQuery();
+                command.Dispose();
                 return true;
             }
             catch (Exception e)

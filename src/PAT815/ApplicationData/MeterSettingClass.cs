@@ -94,6 +94,7 @@ namespace PAT815.ApplicationData
                 }
                 catch (System.Exception)
                 {//downgrade bazy danych do wersji nie szyfrowanej
+                    connection.Dispose();
                     connection = new SQLiteConnection(BuildConnectionString(true));
                     connection.Open();
                     connection.ChangePassword(string.Empty);
@@ -201,14 +202,15 @@ namespace PAT815.ApplicationData
         /// <summary>
         /// Zapisuje zmiany w buforze do bazydanych
         /// </summary>
-        public void SaveBuffer()
+        /// <returns>False gdy zapis się nie powiódł (tabela zostaje bez zmian)</returns>
+        public bool SaveBuffer()
         {
             if (bufferList == null || bufferList.Count == 0)
             {
                 //usuwanie pliku
                 if (System.IO.File.Exists(filename))
                     System.IO.File.Delete(filename);
-                return;
+                return true;
             }
 
             connection = new SQLiteConnection(BuildConnectionString(false));
@@ -219,6 +221,7 @@ namespace PAT815.ApplicationData
             }
             catch (System.Exception)
             {//downgrade bazy danych do wersji nie szyfrowanej
+                connection.Dispose();
                 connection = new SQLiteConnection(BuildConnectionString(true));
                 connection.Open();
                 connection.ChangePassword(string.Empty);
@@ -226,9 +229,11 @@ namespace PAT815.ApplicationData
 
             CreateStructure();
 
+            bool saved = true;
+            SQLiteTransaction transaction = connection.BeginTransaction();
+            SQLiteCommand command = new SQLiteCommand();
             try
             {
-                SQLiteCommand command = new SQLiteCommand();
                 command.Connection = connection;
 
 
@@ -242,17 +247,21 @@ namespace PAT815.ApplicationData
                     command.Parameters["@SET_Value"].Value = itm.Value.ToString();
                     command.ExecuteNonQuery();
                 };
-
-                command.Dispose();
-                command = null;
+                transaction.Commit();
             }
-            catch
+            catch (System.Exception e)
             {
-                return;
+                Logger.WriteError("MeterSettingClass.SaveBuffer:" + e.Message);
+                transaction.Rollback();
+                saved = false;
             }
+            command.Dispose();
+            command = null;
+            transaction.Dispose();
             connection.Close();
             connection.Dispose();
             connection = null;
+            return saved;
         }
 
 

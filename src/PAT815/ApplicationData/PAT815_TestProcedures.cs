@@ -66,7 +66,8 @@ namespace PAT815.ApplicationData
                     Directory.CreateDirectory(Path.GetDirectoryName(currentFile));
 
                 connection.Open();
-                CreateStructure();
+                if (!CreateStructure())
+                    return false;
                 Defragmentacja();
                 return true;
             }
@@ -92,6 +93,7 @@ namespace PAT815.ApplicationData
                 }
                 catch (Exception)
                 {
+                    connection.Dispose();
                     connection = new SQLiteConnection(BuildConnectionString(_readWrite, true));
                     connection.Open();
                     connection.ChangePassword(string.Empty);
@@ -271,6 +273,7 @@ namespace PAT815.ApplicationData
                 dbCommand.ExecuteNonQuery();
 
                 UpdateConfig(dbCommand, "FileVersion", currentVersion.ToString());
+                dbCommand.Dispose();
 
 
                 query = "CREATE TABLE IF NOT EXISTS `Procedures` (" +
@@ -282,12 +285,14 @@ namespace PAT815.ApplicationData
                 dbCommand = new SQLiteCommand(connection);
                 dbCommand.CommandText = query;
                 dbCommand.ExecuteNonQuery();
+                dbCommand.Dispose();
 
                 query = "CREATE TABLE IF NOT EXISTS `MeterMerge`(" +
                         "METk_1_ID INTEGER NOT NULL PRIMARY KEY AUTOINCREMENT,MET_Name VARCHAR(50) NOT NULL,PRO_ID INTEGER NOT NULL)";
                 dbCommand = new SQLiteCommand(connection);
                 dbCommand.CommandText = query;
                 dbCommand.ExecuteNonQuery();
+                dbCommand.Dispose();
 
                 query = "CREATE TABLE IF NOT EXISTS `TestSetting` (" +
                         "TESk_1_ID INTEGER NOT NULL PRIMARY KEY AUTOINCREMENT,PRO_ID INTEGER,TES_Name TEXT," +
@@ -295,6 +300,7 @@ namespace PAT815.ApplicationData
                 dbCommand = new SQLiteCommand(connection);
                 dbCommand.CommandText = query;
                 dbCommand.ExecuteNonQuery();
+                dbCommand.Dispose();
                 return true;
             }
             catch (Exception er)
@@ -406,7 +412,10 @@ namespace PAT815.ApplicationData
                         newres.MultiBoxMode = Pomocnicze.tryParse.toBool(dataReader["PRO_MultiBoxMode"].ToString(), false);
                         result.Add(newres);
                     }
-                    catch { }
+                    catch (Exception er)
+                    {
+                        Logger.WriteError("Procedure_GetList:" + er.Message);
+                    }
                 }
             }
             catch (Exception er)
@@ -519,9 +528,9 @@ namespace PAT815.ApplicationData
             SQLiteDataReader dr = null;
 
             Procedure rtn = null;
+            SQLiteCommand cmd = new SQLiteCommand();
             try
             {
-                SQLiteCommand cmd = new SQLiteCommand();
                 cmd.Connection = connection;
                 if (meterModel == PAT8XX.Universalne)
                 {
@@ -558,12 +567,13 @@ namespace PAT815.ApplicationData
                 dr.Dispose();
                 dr = null;
             }
+            cmd.Dispose();
 
             if (rtn != null)
             {
+                cmd = new SQLiteCommand();
                 try
                 {
-                    SQLiteCommand cmd = new SQLiteCommand();
                     cmd.Connection = connection;
                     cmd.CommandText = "SELECT * FROM `TestSetting` WHERE `PRO_ID` =" + rtn.ID.ToString();
 
@@ -584,6 +594,7 @@ namespace PAT815.ApplicationData
                 catch (Exception er)
                 {
                     Logger.WriteError("Procedure_GetList:" + er.Message);
+                    rtn = null;
                 }
                 if (dr != null)
                 {
@@ -591,6 +602,7 @@ namespace PAT815.ApplicationData
                     dr.Dispose();
                     dr = null;
                 }
+                cmd.Dispose();
             }
             return rtn;
         }
@@ -613,6 +625,7 @@ namespace PAT815.ApplicationData
                         rtn.Add((PAT8XX)Enum.Parse(typeof(PAT8XX), dr.GetString(1), false));
                     }
                 }
+                cmd.Dispose();
             }
             catch (Exception er)
             {
@@ -635,9 +648,9 @@ namespace PAT815.ApplicationData
         {
             BeginTransaction();
 
+            SQLiteCommand cmd = new SQLiteCommand();
             try
             {
-                SQLiteCommand cmd = new SQLiteCommand();
                 cmd.Connection = connection;
                 cmd.CommandText = "INSERT INTO `Procedures`(`PRO_ShortName`,`PRO_Name`,`PRO_Description`,`PRO_LastUse`,`PRO_MultiBoxMode`) " +
                                   "VALUES (@PRO_ShortName,@PRO_Name,@PRO_Description,@PRO_LastUse,@PRO_MultiBoxMode);";
@@ -697,6 +710,10 @@ namespace PAT815.ApplicationData
                 RollBackTransaction();
                 return -100;
             }
+            finally
+            {
+                cmd.Dispose();
+            }
 
             CommitTransaction();
             return newProcedure.ID;
@@ -706,9 +723,9 @@ namespace PAT815.ApplicationData
         {
             BeginTransaction();
 
+            SQLiteCommand cmd = new SQLiteCommand();
             try
             {
-                SQLiteCommand cmd = new SQLiteCommand();
                 cmd.Connection = connection;
                 cmd.CommandText = "UPDATE `Procedures` SET `PRO_ShortName`=@PRO_ShortName,`PRO_Name`=@PRO_Name,`PRO_Description`=@PRO_Description,`PRO_MultiBoxMode`=@PRO_MultiBoxMode " +
                                   "WHERE `PROk_1_ID`=" + newVersion.ID.ToString() + ";";
@@ -759,6 +776,10 @@ namespace PAT815.ApplicationData
                 RollBackTransaction();
                 return false;
             }
+            finally
+            {
+                cmd.Dispose();
+            }
 
             CommitTransaction();
             return true;
@@ -767,9 +788,9 @@ namespace PAT815.ApplicationData
         internal bool UpdateAllVisualTest(TestParameter test)
         {
             BeginTransaction();
+            SQLiteCommand cmd = new SQLiteCommand();
             try
             {
-                SQLiteCommand cmd = new SQLiteCommand();
                 cmd.Connection = connection;
                 cmd.CommandText = "UPDATE `TestSetting` SET `TES_Setting` =@TES_Setting " +
                                   "WHERE `TES_Name`='VisualInspection';";
@@ -788,6 +809,10 @@ namespace PAT815.ApplicationData
             catch (Exception)
             {
                 RollBackTransaction();
+            }
+            finally
+            {
+                cmd.Dispose();
             }
             return false;
         }
@@ -811,8 +836,9 @@ namespace PAT815.ApplicationData
                 cmd.ExecuteNonQuery();
                 cmd.Dispose();
             }
-            catch
+            catch (Exception er)
             {
+                Logger.WriteError("DeleteProcedure:" + er.Message);
                 RollBackTransaction();
             }
             CommitTransaction();
