@@ -39,7 +39,7 @@ namespace PATConfigurator
         {
             get
             {
-                return ((this._currentElement != null) && this._currentElement.FileInformation.Path.EndsWith("userProcedure.proc"));
+                return ((this._currentElement != null) && this._currentElement.FileInformation.Path.EndsWith("userProcedure.proc", StringComparison.OrdinalIgnoreCase));
             }
         }
 
@@ -164,7 +164,8 @@ namespace PATConfigurator
                 if (name.ShowDialog(this.FindForm()) == DialogResult.OK)
                 {
                     PAT8XX[] patxxArray = name.meterMerged;
-                    this.bazaProcedur.AddNewProcedure(name.Procedure, patxxArray);
+                    if (this.bazaProcedur.AddNewProcedure(name.Procedure, patxxArray) <= 0)
+                        KryptonMessageBox.Show(pat8xxConfigurator.lang.ReadString("controlProcedureBuilder", "procedureError", "procedureError"));
                     this.LoadProceduresList();
                 }
             }
@@ -178,13 +179,14 @@ namespace PATConfigurator
                 {
                     using (frmEditProcedureName name = new frmEditProcedureName())
                     {
-                        name.Procedure = this.bazaProcedur.Procedure_GetDetail(this.currentSelectProcedure.ID);
+                        name.Procedure = this.bazaProcedur.Procedure_GetDetail(this.currentSelectProcedure.ID) ?? throw new InvalidOperationException("Procedure_GetDetail");
                         name.meterMerged = this.bazaProcedur.Procedure_GetMeterMerged(this.currentSelectProcedure.ID);
                         name.IsAutoProcedure = this._currentElement.FileInformation.Type == FileParameters.FileType.procedureType3;
                         if (name.ShowDialog(this.FindForm()) == DialogResult.OK)
                         {
                             PAT8XX[] patxxArray = name.meterMerged;
-                            this.bazaProcedur.UpdateProcedure(name.Procedure, patxxArray);
+                            if (!this.bazaProcedur.UpdateProcedure(name.Procedure, patxxArray))
+                                throw new InvalidOperationException("UpdateProcedure");
                             this.LoadProceduresList();
                         }
                     }
@@ -193,6 +195,7 @@ namespace PATConfigurator
             catch (Exception exception)
             {
                 Logger.WriteError(exception.Message);
+                KryptonMessageBox.Show(pat8xxConfigurator.lang.ReadString("controlProcedureBuilder", "procedureError", "procedureError"));
             }
         }
 

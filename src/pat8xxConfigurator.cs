@@ -158,9 +158,9 @@ namespace PATConfigurator
                     }
                     else if (structure.FileInformation.Type == FileParameters.FileType.ManualFile)
                     {
-                        if (structure.FileInformation.Path.EndsWith(".proc"))
+                        if (structure.FileInformation.Path.EndsWith(".proc", StringComparison.OrdinalIgnoreCase))
                         {
-                            if (structure.FileInformation.Path.EndsWith("userProcedure.proc"))
+                            if (structure.FileInformation.Path.EndsWith("userProcedure.proc", StringComparison.OrdinalIgnoreCase))
                             {
                                 structure.FileInformation.Type = FileParameters.FileType.DevelopUserProcedure;
                             }
@@ -170,7 +170,7 @@ namespace PATConfigurator
                             }
                             this.controlAutoProceduresListViewer1.OpenAutoProcedure(structure);
                         }
-                        else if (structure.FileInformation.Path.EndsWith("meterConfiguration.sqlite"))
+                        else if (structure.FileInformation.Path.EndsWith("meterConfiguration.sqlite", StringComparison.OrdinalIgnoreCase))
                         {
                             this.developerMeterSettingControl.OpenFile(structure);
                         }

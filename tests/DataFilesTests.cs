@@ -103,7 +103,7 @@ namespace PATConfigurator.Tests
         }
 
         /// <summary>Runs SQL on the file from a connection of its own, closed again before the code under test opens it.</summary>
-        static void Execute(string file, string sql)
+        internal static void Execute(string file, string sql)
         {
             using (var c = new SQLiteConnection("Data Source=" + file))
             using (var command = new SQLiteCommand(sql, c))

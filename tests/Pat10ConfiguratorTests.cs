@@ -110,5 +110,22 @@ namespace PATConfigurator.Tests
                 Assert.NotEqual(Color.Red, tab().BackColor);
             }
         }
+
+        [Fact]
+        public void LimitOnTheBoundsOfItsRange_IsAcceptedAndKept()
+        {
+            pat10Settings settings = SettingsFor(pat10Settings.meterModel.PAT10);
+            settings.CL_I[2].limit = 10000;
+            var configurator = new pat10Configurator("EN") { Settings = settings };
+            using (var form = Ui.Host(configurator))
+            {
+                Assert.Equal("0.01", Ui.Find<TextBox>(Row(configurator, 2, 2), "textBoxLimit").Text);
+                Ui.Find<TextBox>(Row(configurator, 2, 3), "textBoxLimit").Text = "19.9";
+                var messageShown = Ui.AnswerMessage("OK");
+                Assert.True(configurator.CheckValudate());
+                Assert.False(messageShown());
+                Assert.Equal(10000f, configurator.Settings.CL_I[2].limit, 0);
+            }
+        }
     }
 }

@@ -185,6 +185,23 @@ namespace PATConfigurator.Tests
                 Assert.Equal(new[] { "Cable", "Plug" }, ((defaultSettinTestParameterVisualityTest)detail.configuration[0].setting).items.Where(i => i != "").ToArray());
                 Assert.Equal(new[] { PAT8XX.PAT810, PAT8XX.PAT820 }, db.Procedure_GetMeterMerged(procedure.ID));
                 db.Dispose();
+
+                string upper = dir.File("USERPROCEDURE.PROC");
+                File.Copy(file, upper);
+                DataFilesTests.Execute(upper, "CREATE TRIGGER refuse BEFORE UPDATE ON Procedures BEGIN SELECT RAISE(ABORT, 'refused'); END;");
+                configurator = new pat8xxConfigurator(new[] { upper }, "EN");
+                using (var form = Ui.Host(configurator))
+                {
+                    var builder = Ui.Of<controlProcedureBuilder>(configurator);
+                    var grid = Ui.Find<DataGridView>(builder, "dataGridViewProcedureList");
+                    grid.CurrentCell = null;
+                    grid.CurrentCell = grid.Rows[0].Cells[0];
+                    Ui.Answer<frmEditProcedureName>(dialog => EditProcedure(dialog, "P1", "Lost", false));
+                    var told = Ui.AnswerMessage("OK");
+                    Ui.Click(builder, "buttonEditName");
+                    Assert.True(told());
+                    Assert.Equal(FileParameters.FileType.DevelopUserProcedure, configurator.GetConfiguration().Single().FileInformation.Type);
+                }
             }
         }
 
@@ -235,6 +252,7 @@ namespace PATConfigurator.Tests
                     Ui.AnswerMessage("Yes");
                     Ui.Click(navigator, "button_D9D75BF095F14E940D9F55FCF99387AE");
                     Assert.DoesNotContain(navigator.Pages, p => p.Text == "NL");
+                    Assert.True(loaded.IsDisposed);
                     Assert.False(File.Exists(loadedFile));
                     Assert.True(configurator.GetConfiguration().Single(r => r.FileInformation.Path == loadedFile).Delete);
                 }

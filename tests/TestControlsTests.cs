@@ -121,5 +121,24 @@ namespace PATConfigurator.Tests
                 Assert.Equal("0.03", Find<Control>(second, box).Text);
             }
         }
+
+        [Theory]
+        [InlineData(typeof(controlRPEConfigurate))]
+        [InlineData(typeof(controlItConfigurate))]
+        public void FiniteTime_FilledAfterAContinuousOne_IsTheTimeReturned(Type type)
+        {
+            using (var form = new Form())
+            {
+                var control = Shown(type, form);
+                Find<CheckBox>(control, "checkBoxEnable").Checked = true;
+                PAT815_TestProcedures.TestParameter test = control.GetConfiguration();
+                var time = test.setting.GetType().GetField("time");
+                time.SetValue(test.setting, Convert.ChangeType(-1, time.FieldType));
+                control.FillConfiguration(test);
+                time.SetValue(test.setting, Convert.ChangeType(7, time.FieldType));
+                control.FillConfiguration(test);
+                Assert.Equal(7f, Convert.ToSingle(time.GetValue(control.GetConfiguration().setting)));
+            }
+        }
     }
 }

@@ -49,6 +49,8 @@ namespace PATConfigurator.MeterSetting
         /// </summary>
         private void FillControl()
         {
+            if (settingObiect != null)
+                settingObiect.Dispose();
             settingObiect = new MeterSettingClass(_currentElement.FileInformation.Path);
             if (settingObiect.Open())
             {

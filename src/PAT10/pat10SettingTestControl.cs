@@ -173,7 +173,7 @@ namespace PATConfigurator.PAT10
                 case pat10SettingsTest.TestType.RISO250V:
                     SetTimevalueInControl(_test.time);
                     labelTyp.Text = "RISO 250V";
-                    textBoxLimit.Text = (_test.limit / 1000000).ToString("0.0");
+                    textBoxLimit.Text = (_test.limit / 1000000).ToString("0.00");
                     labelLimit.Text = labelLimit.Text.Replace("%1%", "MΩ");
                     labelLimitRange.Text = "0,01MΩ...99,9MΩ";
                     checkBoxProbe.Visible = false;
@@ -182,7 +182,7 @@ namespace PATConfigurator.PAT10
                 case pat10SettingsTest.TestType.RISO500V:
                     SetTimevalueInControl(_test.time);
                     labelTyp.Text = "RISO 500V";
-                    textBoxLimit.Text = (_test.limit / 1000000).ToString("0.0");
+                    textBoxLimit.Text = (_test.limit / 1000000).ToString("0.00");
                     labelLimit.Text = labelLimit.Text.Replace("%1%", "MΩ");
                     labelLimitRange.Text = "0,01MΩ...99,9MΩ";
                     checkBoxProbe.Visible = false;
@@ -191,7 +191,7 @@ namespace PATConfigurator.PAT10
                 case pat10SettingsTest.TestType.ISUB:
                     labelTyp.Text = "I SUB";
                     SetTimevalueInControl(_test.time);
-                    textBoxLimit.Text = (_test.limit / 0.001).ToString("0.0");
+                    textBoxLimit.Text = (_test.limit / 0.001).ToString("0.00");
                     labelLimit.Text = labelLimit.Text.Replace("%1%", "mA");
                     labelLimitRange.Text = "0,01mA...19,9mA";
                     checkBoxProbe.Visible = false;
@@ -368,7 +368,7 @@ namespace PATConfigurator.PAT10
             float value = 0;
             if (float.TryParse(text, out value))
             {
-                return ((value > minValue) && (value < maxValue));
+                return ((value >= minValue) && (value <= maxValue));
             }
             else
                 return false;

@@ -191,9 +191,12 @@ namespace PATConfigurator.Procedures
             _deleteFile.Delete = true;
             if (this.proceduresToDelete == null) this.proceduresToDelete = new List<FilesStructure>();
             proceduresToDelete.Add(_deleteFile);
-            if (page.Parent is KryptonPage)
-                kryptonNavigator1.Pages.Remove(page.Parent as KryptonPage);
+            KryptonPage tab = page.Parent as KryptonPage;
+            if (tab != null)
+                kryptonNavigator1.Pages.Remove(tab);
             page.Dispose();
+            if (tab != null)
+                tab.Dispose();
             if (File.Exists(_path)) File.Delete(_path);
             for (int i = 0; i < kryptonNavigator1.Pages.Count; i++)
             {

@@ -81,6 +81,7 @@ namespace PATConfigurator.Procedures.configurateTestMetod
             }
             else
             {
+                this.checkBox_t_continuity.Checked = false;
                 this.textBoxIt_time.Value = Convert.ToDecimal(conf.time);
             }
 

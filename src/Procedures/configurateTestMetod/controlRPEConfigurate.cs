@@ -99,6 +99,7 @@ namespace PATConfigurator.Procedures.configurateTestMetod
             }
             else
             {
+                labelRPE_time_continuity.Checked = false;
                 textBoxRPE_time.Value = Convert.ToDecimal(setting.time);
             }
             //limit
