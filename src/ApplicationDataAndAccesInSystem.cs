@@ -95,7 +95,7 @@ internal class ApplicationDataAndAccesInSystem
                 if (!Directory.Exists(Path.GetDirectoryName(PublicDataPath + destinationFile)))
                 {
                     Directory.CreateDirectory(Path.GetDirectoryName(PublicDataPath + destinationFile));
-                    SetFileAttributes(Path.GetDirectoryName(PublicDataPath + destinationFile));
+                    SetDirectoryAttributes(Path.GetDirectoryName(PublicDataPath + destinationFile));
                 }
                 File.Copy(sourceFile, PublicDataPath + destinationFile);
                 SetFileAttributes(PublicDataPath + destinationFile);
@@ -139,12 +139,12 @@ internal class ApplicationDataAndAccesInSystem
             return false;
 
         string dir = Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles);
-        if (userDirectory.StartsWith(dir))
+        if (userDirectory.StartsWith(dir, StringComparison.OrdinalIgnoreCase))
         {
             return false;
         }
         dir = Environment.GetFolderPath(Environment.SpecialFolder.System);
-        if (userDirectory.StartsWith(dir))
+        if (userDirectory.StartsWith(dir, StringComparison.OrdinalIgnoreCase))
         {
             return false;
         }

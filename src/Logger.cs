@@ -143,9 +143,8 @@ internal static class Logger
         {
             try
             {
-                StreamWriter sw = new StreamWriter(pathToErrorLog, true);
-                sw.WriteLine(DateTime.Now.ToString() + ": " + text);
-                sw.Close();
+                using (StreamWriter sw = new StreamWriter(pathToErrorLog, true))
+                    sw.WriteLine(DateTime.Now.ToString() + ": " + text);
                 ApplicationDataAndAccesInSystem.SetFileAttributes(pathToErrorLog);
             }
             catch (Exception ex)

@@ -95,19 +95,21 @@ public class xmlConfiguration
         }
     }
 
-    public static void LoadXMLConfigurator(StreamReader memory)
+    public static bool LoadXMLConfigurator(StreamReader memory)
     {
+        bool parsed = false;
         try
         {
             XmlDocument document = new XmlDocument();
             document.XmlResolver = null;
             document.Load(memory);
-            Parse(document.DocumentElement);
+            parsed = Parse(document.DocumentElement);
         }
         catch (Exception)
         {
         }
         GC.Collect();
+        return parsed;
     }
 
     public static bool LoadXMLConfigurator()
@@ -117,9 +119,9 @@ public class xmlConfiguration
             XmlDocument document = new XmlDocument();
             document.XmlResolver = null;
             document.Load("\\Storage Card\\globalInfo.xml");
-            Parse(document.DocumentElement);
+            bool parsed = Parse(document.DocumentElement);
             GC.Collect();
-            return true;
+            return parsed;
         }
         catch (Exception)
         {
@@ -128,7 +130,7 @@ public class xmlConfiguration
         return false;
     }
 
-    private static void Parse(XmlNode root)
+    private static bool Parse(XmlNode root)
     {
         try
         {
@@ -176,9 +178,11 @@ public class xmlConfiguration
                 meterConfigurationFile = node.SelectSingleNode("meterConfigurationFile").InnerText;
                 usersFilePath = node.SelectSingleNode("usersFilePath").InnerText;
             }
+            return true;
         }
         catch (Exception)
         {
         }
+        return false;
     }
 }

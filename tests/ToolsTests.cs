@@ -30,6 +30,26 @@ namespace PATConfigurator.Tests
             Assert.Equal("Add", button.Text);
             en.WczytajAutoDlaKontenera(panel.Controls, false, "developerMeterSettingControl");
             Assert.Equal("Hide description", inner.Text);
+
+            var xml = new System.Xml.XmlDocument();
+            xml.LoadXml("<Settings><form><box Text1=\"Hint\" /><go value=\"Go\" /><menuItem value=\"Item\" /></form></Settings>");
+            var texts = new Lang(xml);
+            var controls = new Panel();
+            var go = new KryptonButton { Name = "go" };
+            controls.Controls.Add(new KryptonTextBox { Name = "box" });
+            controls.Controls.Add(go);
+            texts.WczytajAutoDlaKontenera(controls.Controls, false, "form");
+            Assert.Equal("Go", go.Text);
+
+            var menu = new KryptonContextMenu();
+            var group = new KryptonContextMenuItems();
+            group.Items.Add(new KryptonContextMenuItem { Tag = "menuItem" });
+            menu.Items.Add(group);
+            menu.Items.Add(new KryptonContextMenuItem { Tag = "menuItem" });
+            texts.ReadKryptonContextMenu(menu);
+            menu.Tag = "form";
+            texts.ReadKryptonContextMenu(menu);
+            Assert.Equal("Item", ((KryptonContextMenuItem)group.Items[0]).Text);
         }
 
         [Fact]
@@ -58,10 +78,17 @@ namespace PATConfigurator.Tests
                     "<mainInterface><autoProcedureFile>a.proc</autoProcedureFile><autoProcedureCustomFile>u.proc</autoProcedureCustomFile>" +
                     "<settingsFilePath>s.db</settingsFilePath><meterConfigurationFile>m.sqlite</meterConfigurationFile><usersFilePath>u.db</usersFilePath></mainInterface></root>");
                 using (var reader = new StreamReader(file))
-                    xmlConfiguration.LoadXMLConfigurator(reader);
+                    Assert.True(xmlConfiguration.LoadXMLConfigurator(reader));
                 Assert.Equal("AFE820", xmlConfiguration.familyName);
                 Assert.Equal("2.2.6", xmlConfiguration.interfaceVersion);
                 Assert.Equal("m.sqlite", xmlConfiguration.meterConfigurationFile);
+
+                File.WriteAllText(file, "<root><version><familyName>AFE815</familyName><intefaceVersion>2.2.7</intefaceVersion></version></root>");
+                using (var reader = new StreamReader(file))
+                    Assert.False(xmlConfiguration.LoadXMLConfigurator(reader));
+                File.WriteAllText(file, "<root><version>");
+                using (var reader = new StreamReader(file))
+                    Assert.False(xmlConfiguration.LoadXMLConfigurator(reader));
             }
             var models = new[] { "BN", "BO", "BP", "BJ", "DL", "DM", "DN", "DO", "ZZ" };
             var names = new[] { "PAT-810", "METROiPAT", "PAT-815", "PAT-820", "PAT-810+", "PAT-815+", "PAT-820+", "METROiPAT+", "PAT-820" };

@@ -192,13 +192,13 @@ internal class Lang
 				else
 				{
 					tekst = this.langfile.ReadStringExactValue(nazwaFormy, kontrolka.Name, "Text1", null);
-					if (tekst != null)
+					if (tekst != null && kontrolka is KryptonHeader)
 					{
 						((KryptonHeader)kontrolka).Values.Heading = tekst;
 					}
 
 					tekst = this.langfile.ReadStringExactValue(nazwaFormy, kontrolka.Name, "Text2", null);
-					if (tekst != null)
+					if (tekst != null && kontrolka is KryptonHeader)
 					{
 						((KryptonHeader)kontrolka).Values.Description = tekst;
 					}
@@ -242,7 +242,7 @@ internal class Lang
 			else if (item is KryptonContextMenuItem)
 			{
 				KryptonContextMenuItem lineitem = item as KryptonContextMenuItem;
-				if (lineitem.Tag != null)
+				if (lineitem.Tag != null && menu.Tag != null)
 				{
 					lineitem.Text = this.langfile.ReadStringExactValue(menu.Tag.ToString(), lineitem.Tag.ToString(), "value", null);
 				}
@@ -259,6 +259,7 @@ internal class Lang
 		if (menu.Tag == null)
 		{
 			Logger.LogInfo("menu.Tag == null; " + menu.ToString());
+			return;
 		}
 
 		foreach (object item in itemsCollection)

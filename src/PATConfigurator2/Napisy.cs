@@ -89,6 +89,8 @@ namespace PATConfigurator2
             }
             catch (Exception e)
             {
+                if (r != null)
+                    r.Close();
                 Logger.LogError("Problem z utworzeniem Napisów\n" + e.Message);
                 Logger.LogError(e);
                 throw new Exception("Can't laod [" + fileName + "] error:" + e.Message);
@@ -481,15 +483,15 @@ namespace PATConfigurator2
                 object sort = null;
                 foreach (XmlAttribute p in v)
                 {
+                    if (p.Name == sortKey)
+                        sort = p.Value;
                     foreach (string attr in attributList)
                     {
                         if (p.Name == attr)
                             val.Add(p.Value);
-                        else if (p.Name == sortKey)
-                            sort = p.Value;
                     }
                 }
-                if (sort.ToString() == notThis) continue;
+                if (sort == null || sort.ToString() == notThis) continue;
                 retSl.Add(Convert.ToInt16(sort), val);
             }
             return retSl;
@@ -510,9 +512,9 @@ namespace PATConfigurator2
                 }
                 try
                 {
-                    if (sort != null && !retSl.Keys.Contains(Convert.ToInt32(sort)))
+                    int a = 0;
+                    if (sort != null && !retSl.Keys.Contains(int.TryParse(sort.ToString(), out a) ? a : sort))
                     {
-                        int a = 0;
                         if (int.TryParse(sort.ToString(), out a))
                         {
 
@@ -585,7 +587,7 @@ namespace PATConfigurator2
             foreach (XmlNode k in s.ChildNodes)
             {
                 if (k.NodeType == XmlNodeType.Comment) continue;
-                string value = k.Attributes[valueName].InnerText;
+                string value = k.Attributes[valueName] == null ? null : k.Attributes[valueName].InnerText;
                 if (!String.IsNullOrEmpty(value))
                     retSl.Add(k.Name, value);
             }
@@ -893,7 +895,7 @@ namespace PATConfigurator2
 
             XmlNode header = root.ChildNodes[1];
             List<TabelaNaglowek.Wiersz> Lista_wierszy = new List<TabelaNaglowek.Wiersz>();
-            for (int i = 0; i < header.ChildNodes.Count; i++)
+            for (int i = 0; header != null && i < header.ChildNodes.Count; i++)
             {
                 TabelaNaglowek.Wiersz wiersz = new TabelaNaglowek.Wiersz();
                 XmlNode xml_wiersz = header.ChildNodes.Item(i);
@@ -1005,6 +1007,8 @@ namespace PATConfigurator2
             }
             catch (System.Exception e)
             {
+                Logger.LogError(e);
+                throw;
             }
 
 
