@@ -17,19 +17,20 @@ internal class BraroRaTools
     [System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint = "GetDC")]
     private static extern IntPtr GetDC(IntPtr hwnd);
     [System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint = "ReleaseDC")]
-    private static extern int ReleaseDC(IntPtr hwnd);
+    private static extern int ReleaseDC(IntPtr hwnd, IntPtr hdc);
 
     private static double wspułczynnik_X_DPItoMM = double.NaN;
     private static double wspułczynnik_Y_DPItoMM = double.NaN;
     static BraroRaTools()
     {
 
-        using (Graphics graphics = Graphics.FromHdc(GetDC(IntPtr.Zero)))
+        IntPtr hdc = GetDC(IntPtr.Zero);
+        using (Graphics graphics = Graphics.FromHdc(hdc))
         {
             wspułczynnik_X_DPItoMM = graphics.DpiX / MM_PER_INCH;
             wspułczynnik_Y_DPItoMM = graphics.DpiY / MM_PER_INCH;
         }
-        ReleaseDC(IntPtr.Zero);
+        ReleaseDC(IntPtr.Zero, hdc);
 
     }
 
@@ -171,13 +172,15 @@ internal class BraroRaTools
     public static Bitmap MakeColorImageToGrayscale(Bitmap original)
     {
         Bitmap newBitmap = null;
+        Graphics g = null;
+        ImageAttributes attributes = null;
 
         try
         {
             //create a blank bitmap the same size as original
             newBitmap = new Bitmap(original.Width, original.Height);
             //get a graphics object from the new image
-            Graphics g = Graphics.FromImage(newBitmap);
+            g = Graphics.FromImage(newBitmap);
 
             //create the grayscale ColorMatrix
             System.Drawing.Imaging.ColorMatrix colorMatrix = new System.Drawing.Imaging.ColorMatrix(
@@ -189,7 +192,7 @@ internal class BraroRaTools
                  new float[] {0, 0, 0, 1, 0},
                  new float[] {0, 0, 0, 0, 1}
               });
-            ImageAttributes attributes = new ImageAttributes();
+            attributes = new ImageAttributes();
             attributes.SetColorMatrix(colorMatrix);
 
 
@@ -207,12 +210,22 @@ internal class BraroRaTools
         {
             Logger.WriteError("MakeColorImageToGrayscale: " + ex.Message);
         }
+        finally
+        {
+            if (g != null)
+                g.Dispose();
+            if (attributes != null)
+                attributes.Dispose();
+        }
         return original;
     }
     public static Image MakeColorImageToGrayscale(Image original)
     {
-
-        return MakeColorImageToGrayscale(new Bitmap(original));
+        Bitmap copy = new Bitmap(original);
+        Bitmap gray = MakeColorImageToGrayscale(copy);
+        if (gray != copy)
+            copy.Dispose();
+        return gray;
     }
 
     public static Image ResizeProportionalImage(Image imgToResize, Size size)
@@ -240,9 +253,9 @@ internal class BraroRaTools
             scale = scaleWidth;
         }
         int imgWidth = (int)(bitmapWidth * scale);
-        imgWidth = imgWidth - (imgWidth % 4);
+        imgWidth = Math.Max(4, imgWidth - (imgWidth % 4));
         int imgHeight = (int)(bitmapHeight * scale);
-        imgHeight = imgHeight - (imgHeight % 4);
+        imgHeight = Math.Max(4, imgHeight - (imgHeight % 4));
         Bitmap resultbmp = new Bitmap(imgWidth, imgHeight);
         Graphics gg = Graphics.FromImage(resultbmp);
         gg.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;

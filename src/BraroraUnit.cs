@@ -10,9 +10,9 @@ public class BraroraUnit
     {
         if(string.IsNullOrEmpty(unit))
             return EnumUnit.NaN;
-        object wynik = Enum.Parse(typeof(EnumUnit), unit);
-        if (wynik != null)
-            return (EnumUnit)wynik;
+        EnumUnit wynik;
+        if (Enum.TryParse(unit, out wynik))
+            return wynik;
         return EnumUnit.NaN;
     }
     internal static EnumUnit ParseUnitFromValue(string value)
@@ -49,9 +49,9 @@ public class BraroraUnit
     {
         if (string.IsNullOrEmpty(prefix))
             return EnumPrefix.NaN;
-        object wynik = Enum.Parse(typeof(EnumPrefix), prefix);
-        if (wynik != null)
-            return (EnumPrefix)wynik;
+        EnumPrefix wynik;
+        if (Enum.TryParse(prefix, out wynik))
+            return wynik;
         return EnumPrefix.NaN;
     }
     internal static EnumPrefix ParsePrefixFromValue(string value)
@@ -89,8 +89,8 @@ public class BraroraUnit
             .Replace("]", null).Replace(")", null)
             .Replace("%", null)
             .Replace('Ω', 'Ω')
-            .Replace(".", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.CurrencyDecimalSeparator)
-            .Replace(",", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.CurrencyDecimalSeparator);
+            .Replace(".", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator)
+            .Replace(",", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
     }
 
     internal static bool TryParse(string valueString, out decimal value, out EnumUnit unit, out EnumPrefix prefix)

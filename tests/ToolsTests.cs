@@ -107,6 +107,20 @@ namespace PATConfigurator.Tests
             Assert.Equal("0.001 mA", BraroraUnit.ConvertString("1 μA", EnumPrefix.m, "0.###", "x"));
             Assert.Equal("2 kΩ", BraroraUnit.ConvertString("2000 Ω", EnumPrefix.k, null, "x"));
             Assert.Equal("x", BraroraUnit.ConvertString("abc", EnumPrefix.m, null, "x"));
+            Assert.Equal("0.5 m", BraroraUnit.ConvertString("5 dm", EnumPrefix.NaN, "0.###", "x"));
+
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            var currencyComma = (System.Globalization.CultureInfo)System.Globalization.CultureInfo.InvariantCulture.Clone();
+            currencyComma.NumberFormat.CurrencyDecimalSeparator = ",";
+            System.Threading.Thread.CurrentThread.CurrentCulture = currencyComma;
+            try
+            {
+                Assert.Equal("1.5 A", BraroraUnit.ConvertString("1.5 A", EnumPrefix.NaN, "0.###", "x"));
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         [Fact]

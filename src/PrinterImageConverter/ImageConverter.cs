@@ -235,6 +235,7 @@ namespace PrinterImageConverter
 					}
 		            writer.Close();
 		        }
+                bitmapNew.Dispose();
                 byte[] data = memoryStream.GetBuffer();
                 memoryStream.Close();
                 return data;

@@ -6,7 +6,7 @@ namespace PSCADConfigurator.DataStructures.Units
         G = 9,
         M = 6,
         k = 3,
-        d = 2,
+        d = -1,
         NaN = 0,
         m = -3,
         n = -9,
