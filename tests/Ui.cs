@@ -10,7 +10,7 @@ namespace PATConfigurator.Tests
     /// <summary>Answers the next modal dialog through its own controls, as a user would.</summary>
     public static class Ui
     {
-        /// <summary>Returns what tells whether the dialog came and was answered.</summary>
+        /// <summary>Returns what tells whether the dialog came and was answered, and stops waiting for it.</summary>
         public static Func<bool> Answer(Func<Form, bool> isDialog, Action<Form> answer)
         {
             bool answered = false;
@@ -25,7 +25,7 @@ namespace PATConfigurator.Tests
                 answer(dialog);
             };
             timer.Start();
-            return () => answered;
+            return () => { timer.Stop(); return answered; };
         }
 
         public static Func<bool> Answer<T>(Action<T> answer) where T : Form
